@@ -1,0 +1,91 @@
+using Amazon;
+using ZALLEVEX.Platforms.Common.Models;
+
+namespace DrateVia
+{
+    /// <summary>
+    /// Keys and service addresses. The S3 members are picked by the account's data region.
+    /// </summary>
+    public static class Endpoints
+    {
+        public static string AppCenteriOSSecret => "APPCENTER_IOS_SECRET";
+        public static string AppCenterAndroidSecret => "APPCENTER_ANDROID_SECRET";
+
+        public static string OneSignalAppKey => "ONESIGNAL_APP_ID";
+        public static string OneSignalAuthKey => "ONESIGNAL_AUTH_KEY";
+        public static string OneSignalPushEndpoint => "https://onesignal.com/api/v1/notifications";
+
+        public static string ElnoNixAuthHeader => "ELNONIX_AUTH_HEADER";
+        public static string ElnoNixEndpoint => "https://go.elnonix.com/api/push/";
+
+        public static string AmazonS3AccessKey => "AWS_ACCESS_KEY_ID";
+        public static string AmazonS3SecretKey => "AWS_SECRET_ACCESS_KEY";
+        /// <summary>
+        /// This is computed from Statics.CurrentRegion on every read, so a region change applies to
+        /// the next access. Any region not listed falls back to the us1 bucket.
+        /// </summary>
+        public static string AmazonS3Bucket
+        {
+            get
+            {
+                // Keep the cases the same in all three S3 switches so bucket, region and URL
+                // always match.
+                switch (Statics.CurrentRegion)
+                {
+                    case RegionName.us1:
+                        return "zallevex.us1.mobilecontent";
+                    case RegionName.eu1:
+                        return "zallevex.ie1.mobilecontent";
+                    case RegionName.au1:
+                        return "zallevex.au1.mobilecontent";
+                    default:
+                        return "zallevex.us1.mobilecontent";
+                }
+            }
+        }
+        /// <summary>
+        /// This must be the region holding the bucket returned by AmazonS3Bucket for the same
+        /// RegionName.
+        /// </summary>
+        public static RegionEndpoint AmazonS3Region
+        {
+            get
+            {
+                switch (Statics.CurrentRegion)
+                {
+                    case RegionName.us1:
+                        return RegionEndpoint.USEast1;
+                    case RegionName.eu1:
+                        return RegionEndpoint.EUWest1;
+                    case RegionName.au1:
+                        return RegionEndpoint.APSoutheast2;
+                    default:
+                        return RegionEndpoint.USEast1;
+                }
+            }
+        }
+        /// <summary>
+        /// For us1 the bucket name is part of the host. For eu1 and au1 the URL is the regional
+        /// host without the bucket name.
+        /// </summary>
+        public static string AmazonS3BaseUrl
+        {
+            get
+            {
+                switch (Statics.CurrentRegion)
+                {
+                    case RegionName.us1:
+                        return "http://zallevex.us1.mobilecontent.s3.amazonaws.com";
+                    case RegionName.eu1:
+                        return "http://s3.eu-west-1.amazonaws.com";
+                    case RegionName.au1:
+                        return "http://s3.ap-southeast-2.amazonaws.com";
+                    default:
+                        return "http://zallevex.us1.mobilecontent.s3.amazonaws.com";
+                }
+            }
+        }
+
+        public static string SlackSupportChannel => "https://hooks.slack.com/services/SLACK_WEBHOOK_PATH";
+    }
+}

@@ -1,0 +1,18 @@
+using DrateVia.ViewModels;
+using LPlatform;
+using Xamarin.Forms;
+using DrateVia.Services;
+using DrateVia.Models;
+using Xamarin.Essentials;
+
+namespace DrateVia.Views
+{
+	public partial class ForwardConversationPage : BasePage
+	{
+		public ForwardConversationPage()
+		{
+			// Item taps bind through thisPage, since each row's context is an agent.
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,41 @@
+using ZALLEVEX.Platforms.Connect.APIs.Agent.Models;
+using ZALLEVEX.Xamarin.Http.Models;
+using System.Threading.Tasks;
+
+namespace ZALLEVEX.Platforms.Connect.APIs.Agent
+{
+    /// <summary>
+    /// Agent account calls. Information is fetched through the session's base URL.
+    /// </summary>
+    public class API : BaseAPI
+    {
+        public async Task<AgentInformationModel> GetAgentInformation()
+        {
+            var endpoint = $"{CurrentSession.Endpoints.ConnectWebApi}agent/information";
+            var response = await httpGateway.Get<AgentInformationModel>(endpoint);
+
+            if (response.IsSuccess)
+            {
+                return response.Result;
+            }
+
+            return null;
+        }
+
+        public async Task<bool> ResetPassword(string emailId, string languageCode)
+        {
+            // This uses a fixed base URL instead of the session endpoints, so it can be called
+            // without a session.
+            var endpoint = $"{"https://chat-api.example/api"}/agent/passwordresetrequest";
+
+            var requestModel = new ResetPasswordRequestModel()
+            {
+                Email = emailId,
+                LanguageCode = languageCode
+            };
+
+            var response = await httpGateway.Post<EmptyGatewayResultResponse>(endpoint, requestModel);
+            return response.IsSuccess;
+        }
+    }
+}
