@@ -1,6 +1,6 @@
 // Stand-in for Plugin.StoreInfo (the app's store listing).
-// The store holds the version that is installed, so no update is offered; opening the store is
-// printed.
+// The installed version is the one Xamarin.Essentials reports, and the store holds that same
+// version, so no update is offered; opening the store is printed.
 using System;
 using System.Threading.Tasks;
 
@@ -13,7 +13,7 @@ namespace Plugin.StoreInfo
 
     public class StoreInfoImplementation
     {
-        public string InstalledVersionNumber => "1.0.0.0";
+        public string InstalledVersionNumber => Xamarin.Essentials.AppInfo.VersionString;
 
         public Task<string> GetLatestVersionNumber() => Task.FromResult(InstalledVersionNumber);
 
