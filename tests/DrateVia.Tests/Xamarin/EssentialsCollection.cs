@@ -1,27 +1,37 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using Xunit;
 
 namespace DrateVia.Tests.Xamarin
 {
     /// <summary>
-    /// Points the Essentials stand-in's Preferences and SecureStorage at a fresh folder. Tests
-    /// that store settings join this collection so that they never run at the same time.
+    /// Tests that store Preferences or SecureStorage join this collection so that they never run
+    /// at the same time (one clears what another wrote).
     /// </summary>
     [CollectionDefinition("Essentials")]
-    public class EssentialsCollection : ICollectionFixture<EssentialsDataFolder>
+    public class EssentialsCollection
     {
     }
 
-    public class EssentialsDataFolder
+    static class EssentialsDataFolder
     {
-        public EssentialsDataFolder()
+        /// <summary>
+        /// Before any test runs, points the Essentials stand-in at a fresh folder for this test
+        /// run, so tests never read or change the host's own settings; the folder goes at exit.
+        /// </summary>
+        [ModuleInitializer]
+        internal static void UseFreshFolder()
         {
-            Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dratevia-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path);
-            Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", Path);
+            var folder = Path.Combine(Path.GetTempPath(), "dratevia-tests-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("ESSENTIALS_DATA_DIR", folder);
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) =>
+            {
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
+            };
         }
-
-        public string Path { get; }
     }
 }
