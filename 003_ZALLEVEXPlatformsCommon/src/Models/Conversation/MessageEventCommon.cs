@@ -74,7 +74,7 @@ namespace ZALLEVEX.Platforms.Common.Models.Conversation
         
         public string TimeSentWithSender {
             get{
-                if (Source == MessageSource.agent)
+                if (Source == MessageSource.Agent)
                 {
                     var chatMessageStatus = string.Empty;
                     if (SentMessageStatus == SentMessageStatusType.Sending)
@@ -89,7 +89,7 @@ namespace ZALLEVEX.Platforms.Common.Models.Conversation
                     // Failed leave a trailing space.
                     return  $"you  ·  {TimeSent} {chatMessageStatus}";
                 }
-                else if (Source == MessageSource.visitor)
+                else if (Source == MessageSource.Visitor)
                 {
                     return TimeSent + "  ·  " + By;
                 }
@@ -103,14 +103,14 @@ namespace ZALLEVEX.Platforms.Common.Models.Conversation
         {
             get
             {
-                return this.Type == MessageEventType.Text && this.Source == MessageSource.agent;
+                return this.Type == MessageEventType.Text && this.Source == MessageSource.Agent;
             }
         }
         public bool IsVisitorMessage
         {
             get
             {
-                return this.Type == MessageEventType.Text && this.Source == MessageSource.visitor;
+                return this.Type == MessageEventType.Text && this.Source == MessageSource.Visitor;
             }
         }
         public bool IsDateSeperator

@@ -1,0 +1,10 @@
+namespace ZALLEVEX.Platforms.Common.ExtensionMethods
+{
+    /// <summary>
+    /// Home of the namespace the app imports (MainPage.2.xaml.cs); no caller uses an extension
+    /// from it.
+    /// </summary>
+    public static class ExtensionMethods
+    {
+    }
+}

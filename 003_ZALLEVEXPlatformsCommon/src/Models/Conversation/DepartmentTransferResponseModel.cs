@@ -1,0 +1,12 @@
+namespace ZALLEVEX.Platforms.Common.Models.Conversation
+{
+    /// <summary>
+    /// The server's answer to a transfer to a department; a default model means no answer.
+    /// </summary>
+    public class DepartmentTransferResponseModel
+    {
+        public int VisitId { get; set; }
+        public bool Success { get; set; }
+        public string DisplayText { get; set; }
+    }
+}
