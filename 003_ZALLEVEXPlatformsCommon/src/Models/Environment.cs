@@ -2,6 +2,7 @@ namespace ZALLEVEX.Platforms.Common.Models
 {
     /// <summary>
     /// Deployment environment passed to SetEnvironment together with a region.
+    /// Callers' names: Integration -> Development; Qa -> QA.
     /// </summary>
     public enum Environment
     {

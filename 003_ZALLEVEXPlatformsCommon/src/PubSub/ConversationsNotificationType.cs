@@ -3,6 +3,7 @@ namespace ZALLEVEX.Platforms.Common.PubSub
     /// <summary>
     /// Kinds of change a conversations notification can carry, matching the added, removed and
     /// details-changed callbacks on IConversationsSubscriber.
+    /// Callers' names: Updated -> DetailsChanged.
     /// </summary>
     public enum ConversationsNotificationType
     {

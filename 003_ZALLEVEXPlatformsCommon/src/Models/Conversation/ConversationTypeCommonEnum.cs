@@ -3,6 +3,8 @@ namespace ZALLEVEX.Platforms.Common.Models.Conversation
     /// <summary>
     /// Unknown is first, so a default value is Unknown; the summaries name the conversation mode
     /// each member stands for.
+    /// Callers' names: Text, Sms, MobileChatHelp, StatelessMessaging -> MTC; AsyncMessage,
+    /// AsyncMessaging, FacebookMessenger, Apple -> Async; LiveChat -> Chat; Messaging -> Unknown.
     /// </summary>
     public enum ConversationTypeCommonEnum
     {
