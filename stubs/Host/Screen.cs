@@ -22,6 +22,7 @@ namespace Host
         public bool Nested;
         public bool Tappable;
         public bool LongPressable;
+        public bool Popup;
 
         // A ListView row: its cell and place; a CollectionView row: the view made for RowItem.
         public ListView List;
@@ -39,7 +40,8 @@ namespace Host
         {
             var marks = (Tappable && (Kind == "label" || Kind == "image") ? " (tap)" : "")
                 + (LongPressable ? " (long press)" : "")
-                + (Element is VisualElement ve && !ve.IsEnabled ? " (disabled)" : "");
+                + (Element is VisualElement ve && !ve.IsEnabled ? " (disabled)" : "")
+                + (Popup ? " (popup)" : "");
             return $"{Number,3} {(Nested ? "  " : "")}{Kind} {Text}{marks}";
         }
     }
@@ -134,7 +136,9 @@ namespace Host
 
             foreach (var view in overlays ?? Enumerable.Empty<View>())
             {
+                var first = items.Count;
                 Walk(view, items, false);
+                items.Skip(first).ToList().ForEach(i => i.Popup = true);
             }
 
             foreach (var multi in chain.OfType<MultiPage<Page>>())
