@@ -24,8 +24,8 @@ namespace ZALLEVEX.Platforms.Common.Helpers
 
             try
             {
-                using (var request = new HttpRequestMessage(HttpMethod.Head, url))
-                using (var response = await httpClient.SendAsync(request))
+                // Only the status is needed, so the image itself is not read.
+                using (var response = await httpClient.GetAsync(url, HttpCompletionOption.ResponseHeadersRead))
                 {
                     return response.IsSuccessStatusCode ? url : null;
                 }
