@@ -28,8 +28,8 @@ namespace DrateVia.Stubs.Server
                 {
                     return Results.Json(new
                     {
-                        slack = state.Received.Where(r => r.Kind == "slack").ToList(),
-                        analytics = state.Received.Where(r => r.Kind == "analytics").ToList(),
+                        slack = state.Received.Where(r => r.Kind == "slack").Select(r => new { at = r.At, path = r.Path, contentType = r.ContentType, body = r.Body }).ToList(),
+                        analytics = state.Received.Where(r => r.Kind == "analytics").Select(r => new { at = r.At, path = r.Path, hit = r.Body }).ToList(),
                         s3 = state.Objects.Values.Select(o => new { bucket = o.Bucket, key = o.Key, contentType = o.ContentType, length = o.Bytes.Length, at = o.At }).ToList(),
                         passwordResets = state.PasswordResets
                     });
