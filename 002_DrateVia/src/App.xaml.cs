@@ -43,13 +43,13 @@ namespace DrateVia
             SetupAppCenter();
             AnalyticsTracker.Initialize();
 
-            AnalyticsTracker.TrackEvent("App OnStart");
+            AnalyticsTracker.TrackEvent("App OnStart", EventNames.None);
             Statics.AppIsInBackground = false;
         }
 
         protected override void OnSleep()
         {
-            AnalyticsTracker.TrackEvent("App OnSleep");
+            AnalyticsTracker.TrackEvent("App OnSleep", EventNames.None);
 
             Statics.AppIsInBackground = true;
 
@@ -65,7 +65,7 @@ namespace DrateVia
         protected override void OnResume()
         {
             AnalyticsTracker.Initialize();
-            AnalyticsTracker.TrackEvent("App OnResume");
+            AnalyticsTracker.TrackEvent("App OnResume", EventNames.None);
 
             Statics.AppIsInBackground = false;
 
@@ -198,7 +198,7 @@ namespace DrateVia
             // Registers this App as the subscriber for notifications, messages, online/offline
             // changes and analytics. LiveEngage registers a second time with its own app.
             Statics.InjectorContainer.GetInstance<IPlatformApp>()?.RegisterForNotifications(this, this, this);
-            if (Statics.CurrentPlatform == Platform.liveengage)
+            if (Statics.CurrentPlatform == ZALLEVEX.Platforms.Common.Models.Platform.LiveEngage)
             {
                 Statics.InjectorContainer.GetInstance<ZALLEVEX.Platforms.LiveEngage.App>()?.RegisterForNotifications(this, this, this);
             }

@@ -32,11 +32,11 @@ namespace DrateVia
                 // always match.
                 switch (Statics.CurrentRegion)
                 {
-                    case RegionName.us1:
+                    case RegionName.NorthAmerica:
                         return "zallevex.us1.mobilecontent";
-                    case RegionName.eu1:
+                    case RegionName.EU:
                         return "zallevex.ie1.mobilecontent";
-                    case RegionName.au1:
+                    case RegionName.AU:
                         return "zallevex.au1.mobilecontent";
                     default:
                         return "zallevex.us1.mobilecontent";
@@ -53,11 +53,11 @@ namespace DrateVia
             {
                 switch (Statics.CurrentRegion)
                 {
-                    case RegionName.us1:
+                    case RegionName.NorthAmerica:
                         return RegionEndpoint.USEast1;
-                    case RegionName.eu1:
+                    case RegionName.EU:
                         return RegionEndpoint.EUWest1;
-                    case RegionName.au1:
+                    case RegionName.AU:
                         return RegionEndpoint.APSoutheast2;
                     default:
                         return RegionEndpoint.USEast1;
@@ -74,11 +74,11 @@ namespace DrateVia
             {
                 switch (Statics.CurrentRegion)
                 {
-                    case RegionName.us1:
+                    case RegionName.NorthAmerica:
                         return "http://zallevex.us1.mobilecontent.s3.amazonaws.com";
-                    case RegionName.eu1:
+                    case RegionName.EU:
                         return "http://s3.eu-west-1.amazonaws.com";
-                    case RegionName.au1:
+                    case RegionName.AU:
                         return "http://s3.ap-southeast-2.amazonaws.com";
                     default:
                         return "http://zallevex.us1.mobilecontent.s3.amazonaws.com";

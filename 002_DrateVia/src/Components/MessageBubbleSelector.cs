@@ -26,7 +26,7 @@ namespace DrateVia.Components
                 return DateSeperatorMessageBubbleDataTemplate;
             }
 
-            if (messageBubble.Source == MessageSource.Consumer)
+            if (messageBubble.Source == MessageSource.Visitor)
             {
                 return OutgoingMessageBubbleDataTemplate;
             }

@@ -97,10 +97,10 @@ namespace DrateVia.Handlers
                 switch (payloadType)
                 {
                     case MTCMessageTypeName:
-                        Task.Run(async () => await HandleStatelessMessagePush(noficationData, fromPressedNotification, ConversationTypeCommonEnum.StatelessMessaging));
+                        Task.Run(async () => await HandleStatelessMessagePush(noficationData, fromPressedNotification, ConversationTypeCommonEnum.MTC));
                         break;
                     case AsyncMessageTypeName:
-                        Task.Run(async () => await HandleStatelessMessagePush(noficationData, fromPressedNotification, ConversationTypeCommonEnum.AsyncMessaging));
+                        Task.Run(async () => await HandleStatelessMessagePush(noficationData, fromPressedNotification, ConversationTypeCommonEnum.Async));
                         break;
                     default:
                         AnalyticsTracker.DebugEvent($"PushHandler.HandleNotification - not a known tapped payloadType");
@@ -124,6 +124,8 @@ namespace DrateVia.Handlers
 
         public void HandleEnableRobustLoggingPush(IDictionary<string, string> noficationData)
         {
+            // From now on the file log records every event, for the logs page and "send logs".
+            new Helpers.SettingsHelper().LoggingEnabled = true;
         }
 
         private async Task HandleStatelessMessagePush(IDictionary<string, string> noficationData, bool fromPressedNotification, ConversationTypeCommonEnum conversationType)
@@ -179,7 +181,7 @@ namespace DrateVia.Handlers
                 // Designation 1 or 2 marks a hot lead; any other or unparsable value is standard.
                 isHot = designation == 1 || designation == 2;
             }
-            var bannerType = isHot ? BannerType.HotMessage : BannerType.Standard;
+            var bannerType = isHot ? BannerType.HotLead : BannerType.Default;
             var message = GetStatelessConversationMessage(customerName, visitId, isHot);
             var mainPage = (Application.Current.MainPage as NavigationPage).CurrentPage as BasePage;
             mainPage.ShowBanner(bannerType, AppResources.bannernotifications_newmessage, message, new Action(async () =>
@@ -326,7 +328,7 @@ namespace DrateVia.Handlers
             if (x != null)
             {
                 // TTL is the status this alert asks for, so an agent already in it gets no banner.
-                ttl = x.CurrentStatus == ZALLEVEX.Platforms.Common.Enums.AvailabilityStatus.TTL;
+                ttl = x.CurrentStatus == ZALLEVEX.Platforms.Common.Enums.AvailabilityStatus.Online;
             }
 
             if (!ttl)

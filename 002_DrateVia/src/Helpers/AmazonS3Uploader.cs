@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using Amazon;
 using Amazon.S3;
 using Amazon.S3.Transfer;
 
@@ -39,7 +40,7 @@ namespace DrateVia.Helpers
                 await s3transferUtility.UploadAsync(fileTransferUtilityRequest).ContinueWith((x) =>
                 {
                     // US URLs omit the bucket segment; other regions insert it after the base URL.
-                    if (Statics.CurrentRegion == ZALLEVEX.Platforms.Common.Models.RegionName.us)
+                    if (Statics.CurrentRegion == ZALLEVEX.Platforms.Common.Models.RegionName.NorthAmerica)
                     {
                         publicUrl = Endpoints.AmazonS3BaseUrl + "/" + fileName;
                     }

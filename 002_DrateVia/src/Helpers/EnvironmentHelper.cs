@@ -18,7 +18,7 @@ namespace DrateVia.Helpers
             Statics.CurrentRegion = new SettingsHelper().CurrentRegion;
             // Automatic is resolved to a concrete region here, so SwitchEnvironment saves the
             // guessed region over the Automatic setting.
-            if (Statics.CurrentRegion == RegionName.Automatic)
+            if (Statics.CurrentRegion == RegionName.NotSet)
             {
                 Statics.CurrentRegion = GetRegionByTimezone();
             }
@@ -38,10 +38,10 @@ namespace DrateVia.Helpers
             new SettingsHelper().CurrentEnvironment = environment;
             new SettingsHelper().CurrentRegion = region;
             new SettingsHelper().AgentManager = Statics.AgentManager;
-            if (Statics.CurrentPlatform != Platform.LegacyLE)
+            if (Statics.CurrentPlatform != Platform.LiveEngage)
             {
                 // Passes Automatic rather than the chosen region; LegacyLE is skipped entirely.
-                Statics.InjectorContainer?.GetInstance<IPlatformApp>()?.SetEnvironment(environment, RegionName.Automatic);
+                Statics.InjectorContainer?.GetInstance<IPlatformApp>()?.SetEnvironment(environment, RegionName.NotSet);
             }
             AnalyticsTracker.ReportEnvironment(Statics.CurrentEnvironment.ToString());
         }
@@ -54,14 +54,14 @@ namespace DrateVia.Helpers
             if (timezoneOffsetLocal >= 5 && timezoneOffsetLocal <= 11.5)
             {
                 // Covers offsets 5 through 11; the 11.5 bound can never match an int.
-                return RegionName.apac;
+                return RegionName.AU;
             }
             else if (timezoneOffsetLocal == 0)
             {
                 // Only exactly UTC+0 maps to uk; other European offsets fall through to us.
-                return RegionName.uk;
+                return RegionName.EU;
             }
-            return RegionName.us;
+            return RegionName.NorthAmerica;
         }
 
         private static string GetDefaultAgentManager(ZALLEVEX.Platforms.Common.Models.Environment environment, RegionName region)
@@ -71,7 +71,7 @@ namespace DrateVia.Helpers
                 // Non-production environments use a fixed agent manager whatever the region.
                 case ZALLEVEX.Platforms.Common.Models.Environment.QA:
                     return "agentmanager@integrationtest.chathost.example/qa";
-                case ZALLEVEX.Platforms.Common.Models.Environment.Integration:
+                case ZALLEVEX.Platforms.Common.Models.Environment.Development:
                     return "agentmanager@im.chathost.example/v1";
                 case ZALLEVEX.Platforms.Common.Models.Environment.Production:
                 default:
@@ -86,11 +86,11 @@ namespace DrateVia.Helpers
         {
             switch (region)
             {
-                case RegionName.uk:
+                case RegionName.EU:
                     return "agentmanager@im.chathost-uk.example/v1";
-                case RegionName.apac:
+                case RegionName.AU:
                     return "agentmanager@im.chathost-au.example/v1";
-                case RegionName.us:
+                case RegionName.NorthAmerica:
                 default:
                     return "agentmanager@im.chathost.example/v1";
             }

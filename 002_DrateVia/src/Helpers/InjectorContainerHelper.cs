@@ -21,7 +21,7 @@ namespace DrateVia.Helpers
             // The server-chat API is bound to the environment and region at build time, so it must
             // be set before this runs.
             Statics.InjectorContainer.RegisterInstance(new API(Statics.CurrentEnvironment, Statics.CurrentRegion));
-            if (Statics.CurrentPlatform == Platform.MessagingV2)
+            if (Statics.CurrentPlatform == Platform.Connect)
             {
                 Statics.InjectorContainer.RegisterSingleton<IPlatformApp, ZALLEVEX.Platforms.Connect.App>();
                 Statics.InjectorContainer.RegisterSingleton<IAgent, ZALLEVEX.Platforms.Connect.Implementations.Agent>();
@@ -34,7 +34,7 @@ namespace DrateVia.Helpers
                 Statics.InjectorContainer.GetInstance<ZALLEVEX.Platforms.LiveEngage.App>()?.StoreContainer(Statics.InjectorContainer);
                 Statics.InjectorContainer.GetInstance<IPlatformApp>()?.StoreContainer(Statics.InjectorContainer);
             }
-            else if (Statics.CurrentPlatform == Platform.LegacyLE)
+            else if (Statics.CurrentPlatform == Platform.LiveEngage)
             {
                 Statics.InjectorContainer.RegisterSingleton<IPlatformApp, ZALLEVEX.Platforms.LiveEngage.App>();
                 Statics.InjectorContainer.RegisterSingleton<IAgent, ZALLEVEX.Platforms.LiveEngage.Implementations.Agent>();

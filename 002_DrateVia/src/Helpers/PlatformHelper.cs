@@ -18,7 +18,7 @@ namespace DrateVia.Helpers
                 new InjectorContainerHelper().CreateContainerAndRegisterForCurrentPlatform();
             }
             // LegacyLE never receives SetEnvironment, here or in EnvironmentHelper.
-            if (platform != Platform.LegacyLE)
+            if (platform != Platform.LiveEngage)
             {
                 Statics.InjectorContainer?.GetInstance<IPlatformApp>()?.SetEnvironment(Statics.CurrentEnvironment, Statics.CurrentRegion);
             }

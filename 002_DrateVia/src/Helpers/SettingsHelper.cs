@@ -16,7 +16,7 @@ namespace DrateVia.Helpers
         /// </summary>
         public ZALLEVEX.Platforms.Common.Models.Platform CurrentPlatform
         {
-            get => ConvertToEnum(Preferences.Get(nameof(CurrentPlatform), ZALLEVEX.Platforms.Common.Models.Platform.Consumer.ToString()), ZALLEVEX.Platforms.Common.Models.Platform.Consumer);
+            get => ConvertToEnum(Preferences.Get(nameof(CurrentPlatform), ZALLEVEX.Platforms.Common.Models.Platform.NotSet.ToString()), ZALLEVEX.Platforms.Common.Models.Platform.NotSet);
             set => Preferences.Set(nameof(CurrentPlatform), value.ToString());
         }
 
@@ -28,7 +28,7 @@ namespace DrateVia.Helpers
 
         public RegionName CurrentRegion
         {
-            get => ConvertToEnum(Preferences.Get(nameof(CurrentRegion), RegionName.US.ToString()), RegionName.US);
+            get => ConvertToEnum(Preferences.Get(nameof(CurrentRegion), RegionName.NorthAmerica.ToString()), RegionName.NorthAmerica);
             set => Preferences.Set(nameof(CurrentRegion), value.ToString());
         }
 
@@ -75,7 +75,7 @@ namespace DrateVia.Helpers
 
         private T ConvertToEnum<T>(string stringValue, T defaultValue) where T : struct, IComparable
         {
-            // Parsing ignores case, so "us" and "US" both give RegionName.US.
+            // Parsing ignores case, so "us" and "US" both give RegionName.NorthAmerica.
             if (Enum.TryParse(stringValue, true, out T result))
             {
                 return result;

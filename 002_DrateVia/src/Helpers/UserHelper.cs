@@ -46,7 +46,7 @@ namespace DrateVia.Helpers
             new ReminderHelper().RemoveAutomaticLogoutReminder();
 
             new DebugHelper().DebugEvent("Logoff - sending SendReflectPresence");
-            new IqHelper().SendReflectPresence(presence: false);
+            new IqHelper().SendReflectPresence(goingOnline: false);
 
             // Marks the moment of this sign-out as the expected logout time.
             Statics.ExpectedLogoutTime = DateTime.Now;
@@ -75,7 +75,7 @@ namespace DrateVia.Helpers
 
             new DebugHelper().DebugEvent("Logoff - calling PlatformHelper.SwitchPlatform()");
             // This allows a login on a different brand or environment in the same session
-            new PlatformHelper().SwitchPlatform(ZALLEVEX.Platforms.Common.Models.Platform.Consumer, false);
+            new PlatformHelper().SwitchPlatform(ZALLEVEX.Platforms.Common.Models.Platform.NotSet, false);
 
             // Cleared after IAgent.Logoff so push handlers that check CurrentAgent treat the app
             // as signed out from here on.

@@ -45,6 +45,7 @@ namespace DrateVia.ViewModels
 			set => SetProperty(ref _visitorName, value);
         }
 
+        private Color _visitorBubbleColor = default;
         public Color VisitorBubbleColor
         {
             get => _visitorBubbleColor;
@@ -90,12 +91,12 @@ namespace DrateVia.ViewModels
                 if (conversation is null)
                     return false;
 
-                if (conversation.Type == ConversationTypeCommonEnum.FacebookMessenger || conversation.Type == ConversationTypeCommonEnum.MobileChatHelp)
+                if (conversation.Type == ConversationTypeCommonEnum.Async || conversation.Type == ConversationTypeCommonEnum.MTC)
                 {
                     return true;
                 }
 
-                if (conversation.Type == ConversationTypeCommonEnum.LiveChat && !IsTerminated)
+                if (conversation.Type == ConversationTypeCommonEnum.Chat && !IsTerminated)
                 {
                     return true;
                 }
@@ -203,22 +204,22 @@ namespace DrateVia.ViewModels
 			{
 				this.ConversationTypeIconText = (string)Xamarin.Forms.Application.Current.Resources["IconInactive"];
 			}
-			else if (this.conversation.Type == ConversationTypeCommonEnum.Messaging)
+			else if (this.conversation.Type == ConversationTypeCommonEnum.Unknown)
 			{
 				this.ConversationTypeIconText = (string)Xamarin.Forms.Application.Current.Resources["IconConversations"];
 				this.VisitorBubbleColor = (Color)Xamarin.Forms.Application.Current.Resources["FacebookColor"];
 			}
-			else if (this.conversation.Type == ConversationTypeCommonEnum.FacebookMessenger)
+			else if (this.conversation.Type == ConversationTypeCommonEnum.Async)
 			{
 				this.ConversationTypeIconText = (string)Xamarin.Forms.Application.Current.Resources["IconFacebook"];
 				this.VisitorBubbleColor = (Color)Xamarin.Forms.Application.Current.Resources["FacebookColor"];
 			}
-			else if (this.conversation.Type == ConversationTypeCommonEnum.LiveChat)
+			else if (this.conversation.Type == ConversationTypeCommonEnum.Chat)
 			{
 				this.ConversationTypeIconText = (string)Xamarin.Forms.Application.Current.Resources["IconLiveChat"];
 				this.VisitorBubbleColor = (Color)Xamarin.Forms.Application.Current.Resources["ChatColor"];
 			}
-			else if (this.conversation.Type == ConversationTypeCommonEnum.MobileChatHelp)
+			else if (this.conversation.Type == ConversationTypeCommonEnum.MTC)
 			{
 				this.ConversationTypeIconText = (string)Xamarin.Forms.Application.Current.Resources["IconText"];
 				this.VisitorBubbleColor = (Color)Xamarin.Forms.Application.Current.Resources["SMSColor"];
@@ -319,7 +320,7 @@ namespace DrateVia.ViewModels
         public void OnStateChanged(ChatStateCommon newChatState)
         {
             AnalyticsTracker.DebugEvent($"{nameof(ConversationViewModel)}.OnStateChanged", new Dictionary<string, string>{{ "State", newChatState.ToString()}});
-            VisitorIsTyping = (newChatState == ChatStateCommon.Typing);
+            VisitorIsTyping = (newChatState == ChatStateCommon.Composing);
         }
 
         public void OnNewMessageReceived(MessageEventCommon message)
@@ -348,9 +349,9 @@ namespace DrateVia.ViewModels
                             DateSent = DateTime.Now,
                             DateSentFormatted = prettyTimeDisplay.PrettifyConversationMessageSectionDate(
                                 DateTime.Now,
-                                sharedResourcesHelper.GetString(ShareResourceItem.Today),
-                                sharedResourcesHelper.GetString(ShareResourceItem.Yesterday)),
-                            Type = MessageEventType.DateHeader
+                                sharedResourcesHelper.GetString(ShareResourceItem.PrettyTimeToday),
+                                sharedResourcesHelper.GetString(ShareResourceItem.PrettyTimeYesterday)),
+                            Type = MessageEventType.DateSeperator
                         });
                     }
                 }
@@ -360,7 +361,7 @@ namespace DrateVia.ViewModels
 
                 // Automatic retries apply only to messages the agent sends in LiveChat
                 // conversations.
-                if (conversation.Type == ConversationTypeCommonEnum.LiveChat && message.Source == MessageSource.Agent)
+                if (conversation.Type == ConversationTypeCommonEnum.Chat && message.Source == MessageSource.Agent)
                 {
                     StartResendTimer(message);
                 }
@@ -416,7 +417,7 @@ namespace DrateVia.ViewModels
             IsBusy = true;
 
             // Only resend messages if failed and it's a live chat
-            if (this.conversation.Type == ConversationTypeCommonEnum.LiveChat)
+            if (this.conversation.Type == ConversationTypeCommonEnum.Chat)
             {
                 if (message.SentMessageStatus == SentMessageStatusType.FailedPermanantly)
                 {
@@ -501,7 +502,7 @@ namespace DrateVia.ViewModels
             // Messenger conversations that support some kind of transfer.
             if (!this.conversation.IsClosed && !this.conversation.StatusIsTerminated)
             {
-                if (this.conversation.Type == ConversationTypeCommonEnum.MobileChatHelp || this.conversation.Type == ConversationTypeCommonEnum.FacebookMessenger)
+                if (this.conversation.Type == ConversationTypeCommonEnum.MTC || this.conversation.Type == ConversationTypeCommonEnum.Async)
                 {
                     if (this.conversation.SupportsAgentTransfer || this.conversation.SupportsDepartmentTransfer)
                     {
@@ -512,20 +513,20 @@ namespace DrateVia.ViewModels
 
             if (!this.conversation.IsClosed)
             {
-                if (this.conversation.Type == ConversationTypeCommonEnum.MobileChatHelp || this.conversation.Type == ConversationTypeCommonEnum.FacebookMessenger)
+                if (this.conversation.Type == ConversationTypeCommonEnum.MTC || this.conversation.Type == ConversationTypeCommonEnum.Async)
                 {
                     actions.Add(AppResources.conversationpage_pause_and_close_conversation);
                 }
             }
 
-            if (!this.conversation.IsClosed && !this.conversation.StatusIsTerminated && this.conversation.Type == ConversationTypeCommonEnum.LiveChat)
+            if (!this.conversation.IsClosed && !this.conversation.StatusIsTerminated && this.conversation.Type == ConversationTypeCommonEnum.Chat)
             {
                 actions.Add(AppResources.conversationpage_forward_conversation);
                 actions.Add(AppResources.conversationpage_end_conversation);
             }
 
             // LiveChat needs a separate close step once it has been terminated.
-            if (this.conversation.StatusIsTerminated && !this.conversation.IsClosed && this.conversation.Type == ConversationTypeCommonEnum.LiveChat)
+            if (this.conversation.StatusIsTerminated && !this.conversation.IsClosed && this.conversation.Type == ConversationTypeCommonEnum.Chat)
             {
                 actions.Add(AppResources.conversationpage_close_conversation);
             }
@@ -602,8 +603,8 @@ namespace DrateVia.ViewModels
 
                 // Any type other than LiveChat or MobileChatHelp is labelled as async.
                 string eventLabel =
-                    this.conversation.Type == ConversationTypeCommonEnum.LiveChat ? "Consumer blacklisted chat" 
-                    : this.conversation.Type == ConversationTypeCommonEnum.MobileChatHelp ? "Consumer blacklisted MTC" 
+                    this.conversation.Type == ConversationTypeCommonEnum.Chat ? "Consumer blacklisted chat" 
+                    : this.conversation.Type == ConversationTypeCommonEnum.MTC ? "Consumer blacklisted MTC" 
                     : "Consumer blacklisted async";
 
                 AnalyticsTracker.TrackEvent("Consumer Blacklisted", eventLabel);
@@ -697,7 +698,7 @@ namespace DrateVia.ViewModels
 
                     // Any type other than Facebook Messenger is labelled as MTC. This event is
                     // recorded even when the pause fails.
-                    AnalyticsTracker.TrackEvent("Conversation Stopped", conversation.Type == ConversationTypeCommonEnum.FacebookMessenger ? "Async conversation paused" : "MTC conversation paused");
+                    AnalyticsTracker.TrackEvent("Conversation Stopped", conversation.Type == ConversationTypeCommonEnum.Async ? "Async conversation paused" : "MTC conversation paused");
 
                     // The conversation is closed whether or not the pause succeeded.
                     await DoCloseConversation();
@@ -793,7 +794,7 @@ namespace DrateVia.ViewModels
             }
             else if (!string.IsNullOrEmpty(mediaSelectorResult.S3Url))
             {
-                await conversationsAPI.SendMessage(messageBody: mediaSelectorResult.S3Url, conversation: conversation);
+                await conversationsAPI.SendMessage(text: mediaSelectorResult.S3Url, conversation: conversation);
             }
 
         }

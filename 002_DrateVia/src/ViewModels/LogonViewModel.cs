@@ -4,7 +4,7 @@ using DrateVia.Models;
 using DrateVia.Resources;
 using DrateVia.Views;
 using ZALLEVEX.Platforms.Common.Interfaces;
-using ZALLEVEX.Xamarin.Components.LoadSuccessFailAnimation;
+using static ZALLEVEX.Xamarin.Components.LoadSuccessFailAnimation;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;

@@ -138,7 +138,7 @@ namespace DrateVia.ViewModels
             // The agent is fetched again so the status handler is attached to the current
             // instance. ViewDisappearing detaches it from that same instance.
             agentAPI = Statics.InjectorContainer.GetInstance<IAgent>();
-            AgentIsOnline = agentAPI.CurrentStatus == AvailabilityStatus.ONLINE;
+            AgentIsOnline = agentAPI.CurrentStatus == AvailabilityStatus.Online;
             agentAPI.CurrentAvailabilityStatusChanged += AgentAPI_CurrentAvailabilityStatusChanged;
             timerShouldContinue = true;
             // Every appearance starts a new one-second timer. A timer from an earlier appearance
@@ -246,7 +246,7 @@ namespace DrateVia.ViewModels
 
         void AgentAPI_CurrentAvailabilityStatusChanged(object sender, AvailabilityStatusChangedEventArgs e)
         {
-            AgentIsOnline = e.NewStatus == AvailabilityStatus.ONLINE;
+            AgentIsOnline = e.NewStatus == AvailabilityStatus.Online;
         }
 
         /// <summary>
@@ -576,7 +576,7 @@ namespace DrateVia.ViewModels
                             
                 // Any type other than Chat or Sms is reported as async.
                 string eventString =  conversation.Type == ConversationTypeCommonEnum.Chat ? "Chat conversation accepted" : 
-                                      conversation.Type == ConversationTypeCommonEnum.Sms ? "MTC conversation accepted" : "Async conversation accepted";
+                                      conversation.Type == ConversationTypeCommonEnum.MTC ? "MTC conversation accepted" : "Async conversation accepted";
                 AnalyticsTracker.TrackEvent("Conversation Started", eventString);
             }
             else
@@ -707,11 +707,11 @@ namespace DrateVia.ViewModels
         {
             switch (coversationTypeCommonEnum)
             {
-                case ConversationTypeCommonEnum.Apple:
+                case ConversationTypeCommonEnum.Async:
                     return (Color)Application.Current.Resources["FacebookColor"];
                 case ConversationTypeCommonEnum.Chat:
                     return (Color)Application.Current.Resources["ChatColor"];
-                case ConversationTypeCommonEnum.Sms:
+                case ConversationTypeCommonEnum.MTC:
                     return (Color)Application.Current.Resources["SMSColor"];
                 default:
                     return Color.Black;
@@ -725,11 +725,11 @@ namespace DrateVia.ViewModels
         {
             switch (coversationTypeCommonEnum)
             {
-                case ConversationTypeCommonEnum.Apple:
+                case ConversationTypeCommonEnum.Async:
                     return (string)Application.Current.Resources["IconFacebook"];
                 case ConversationTypeCommonEnum.Chat:
                     return (string)Application.Current.Resources["IconLiveChat"];
-                case ConversationTypeCommonEnum.Sms:
+                case ConversationTypeCommonEnum.MTC:
                     return (string)Application.Current.Resources["IconText"];
                 default:
                     return (string)Application.Current.Resources["IconConversations"];

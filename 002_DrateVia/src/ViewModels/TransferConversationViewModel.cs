@@ -8,8 +8,8 @@ using DrateVia.Models;
 using DrateVia.Resources;
 using ZALLEVEX.Platforms.Common.Interfaces;
 using ZALLEVEX.Platforms.Common.Models.Conversation;
-using ZALLEVEX.Platforms.Common.Models.Conversation.TransferAgentsModel;
-using ZALLEVEX.Platforms.Common.Models.Conversation.TransferDepartmentsModel;
+using static ZALLEVEX.Platforms.Common.Models.Conversation.TransferAgentsModel;
+using static ZALLEVEX.Platforms.Common.Models.Conversation.TransferDepartmentsModel;
 using Xamarin.Forms;
 
 namespace DrateVia.ViewModels

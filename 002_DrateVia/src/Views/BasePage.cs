@@ -15,6 +15,19 @@ namespace DrateVia.Views
             NavigationPage.SetBackButtonTitle(this, string.Empty);
         }
 
+        // The page tells its view model when it is shown and hidden.
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            (BindingContext as ViewModels.BaseViewModel)?.ViewAppearingAsync();
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            (BindingContext as ViewModels.BaseViewModel)?.ViewDisappearing();
+        }
+
         Label messageLabel;
         protected void CreatePopup(BannerType type, string title, string message, Action clickAction, int timeOutSeconds, bool isModel = false)
         {

@@ -1,7 +1,4 @@
-using DrateVia.Localization;
-using DrateVia.Services.Interfaces;
 using DrateVia.ViewModels;
-using DrateVia.Views.ChatBubbles.ChatCards;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,7 +1,5 @@
 using DrateVia.ViewModels;
-using LPlatform;
 using Xamarin.Forms;
-using DrateVia.Services;
 using DrateVia.Models;
 using Xamarin.Essentials;
 

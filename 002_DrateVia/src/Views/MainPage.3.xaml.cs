@@ -1,21 +1,13 @@
 using System;
-using DrateVia.Backend.AppCenter;
 using DrateVia.Components.ConversationList;
-using DrateVia.Utility;
 using DrateVia.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace DrateVia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MainPage : BasePage
     {
-        public MainPage()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the row template for waiting conversations; the factory runs once per created
         /// cell, so each row gets its own InQueueConversation with fresh bindings.

@@ -1,4 +1,3 @@
-using DrateVia.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
