@@ -14,6 +14,13 @@ namespace DrateVia.Stubs.Server
         {
             var api = app.MapGroup("/api");
 
+            // The vendor's CDN: merchant logos (/mobile/logos/{Logo}) and agent pictures (the
+            // imageUrl of agents.json), as a small PNG for each name the data file holds.
+            app.MapGet("/mobile/logos/{name}", (string name) =>
+                state.Directory.Merchants.Any(m => m.Logo == name) ? Results.Bytes(Png(name), "image/png") : Results.NotFound());
+            app.MapGet("/images/{name}", (string name) =>
+                state.Directory.Agents.Any(a => a.ImageUrl != null && a.ImageUrl.EndsWith("/" + name)) ? Results.Bytes(Png(name), "image/png") : Results.NotFound());
+
             api.MapPost("/agent/passwordresetrequest", async (HttpRequest request) =>
             {
                 var body = await Json.ReadObject(request);
@@ -259,6 +266,10 @@ namespace DrateVia.Stubs.Server
                 return Results.Json(match.Value.Select(ShortcutModel).ToList());
             });
         }
+
+        /// <summary>A 1x1 PNG standing in for every logo and picture the data file names.</summary>
+        private static byte[] Png(string name) =>
+            Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
 
         private static AgentData Me(HttpContext context) => (AgentData)context.Items["agent"];
 

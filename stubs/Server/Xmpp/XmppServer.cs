@@ -304,8 +304,8 @@ namespace DrateVia.Stubs.Server.Xmpp
             }
             else
             {
-                // Every other get/set is acknowledged with an empty result in its own namespace.
-                reply = Result(iq, to ?? State.Domain, query == null ? null : new XElement(query.Name));
+                // Every other get/set (ping, disco...) is acknowledged with an empty result.
+                reply = Result(iq, to ?? State.Domain, null);
             }
             await from.SendAsync(reply);
         }
