@@ -39,7 +39,9 @@ namespace ZALLEVEX.Platforms.LiveEngage.APIs
 			}
 
 			// The domain lookup client is disposed after a single request.
-			using (var domainService = new API("https://api.liveperson.net/api/account/{accountId}/service/{serviceName}/baseURI.json?version=1.0"))
+			// Development looks the domain up on the server stand-in on this machine.
+			var lookupHost = CurrentSession.CurrentEnvironment == Common.Models.Environment.Development ? "localhost:5443" : "api.liveperson.net";
+			using (var domainService = new API("https://" + lookupHost + "/api/account/{accountId}/service/{serviceName}/baseURI.json?version=1.0"))
 			{
 				return await domainService.GetDomainForService(new GetDomainForServiceRequestModel { AccountId = AccountId, ServiceName = EndpointDomainServiceName });
 			}

@@ -154,7 +154,7 @@ namespace ZALLEVEX.Platforms.LiveEngage.APIs.ServerChat
                 if (!response.IsSuccess && response.Result?.Error?.Reason == "no-available-agents")
                 {
                     App.AddAnalyticsDebugEvent("API.RequestChat No Aavailable Agents", null);
-                    App.ShowLocalNotification(null, "[(inappsupport_noagents)]", requestChatOnTimeOut: false, -1);
+                    App.ShowLocalNotification(null, "[(inappsupport_noagents)]", showOnlyInBackground: false, -1);
 
                     MessageEventCommon newEvent = new MessageEventCommon { Type = MessageEventType.SystemMessage, Text = "No agents are currently available.Please try again later.", Source = MessageSource.System, TextType = MessageTextType.PlainText, DateSent = DateTime.Now };
                     ChatEvents.Add(newEvent);
@@ -374,8 +374,8 @@ namespace ZALLEVEX.Platforms.LiveEngage.APIs.ServerChat
                 var prettyTimeDisplay = new PrettyTimeDisplay();
 
                 var sharedResourcesHelper = CurrentSession.InjectorContainer.GetInstance<ISharedResourcesHelper>();
-                var today = sharedResourcesHelper.GetString(ShareResourceItem.Today);
-                var yesterday = sharedResourcesHelper.GetString(ShareResourceItem.YESTERDAY);
+                var today = sharedResourcesHelper.GetString(ShareResourceItem.PrettyTimeToday);
+                var yesterday = sharedResourcesHelper.GetString(ShareResourceItem.PrettyTimeYesterday);
                 var chatStatusResponse = response.Result;
 
                 // Each response names the URL for the next poll, so later polls ask only for
@@ -428,7 +428,7 @@ namespace ZALLEVEX.Platforms.LiveEngage.APIs.ServerChat
                             {
                                 DateSent = DateTime.Now,
                                 DateSentFormatted = prettyTimeDisplay.PrettifyConversationMessageSectionDate(DateTime.Now, today, yesterday),
-                                Type = MessageEventType.ConversationSectionDate
+                                Type = MessageEventType.DateSeperator
                             };
                             ChatEvents.Add(dateSectionDivider);
                             NotifiySubscribersOfNewMessage(dateSectionDivider);
@@ -472,7 +472,7 @@ namespace ZALLEVEX.Platforms.LiveEngage.APIs.ServerChat
                 Source = source,
                 SystemMessageId = chatEvent.systemMessageId,
                 SubType = chatEvent.subType,
-                State = Common.Enums.ChatStateCommon.chatting,
+                State = Common.Enums.ChatStateCommon.Active,
                 IsRead = chatEvent.IsRead
             };
         }
@@ -482,11 +482,11 @@ namespace ZALLEVEX.Platforms.LiveEngage.APIs.ServerChat
             switch (eventType)
             {
                 case EventType.state:
-                    return MessageEventType.StatusChange;
+                    return MessageEventType.ChatStateEvent;
                 case EventType.url:
                     return MessageEventType.Url;
                 case EventType.a2atransfer:
-                    return MessageEventType.AgentTransfer;
+                    return MessageEventType.Transfer;
                 default:
                     return MessageEventType.SystemMessage;
             }
