@@ -72,6 +72,12 @@ namespace DrateVia
         {
             get
             {
+                // The stand-in serves every bucket by path; the US URL has no bucket segment of
+                // its own, so it is part of the base here.
+                if (IsDevelopment)
+                {
+                    return Statics.CurrentRegion == RegionName.NorthAmerica ? LocalServer + "/" + AmazonS3Bucket : LocalServer;
+                }
                 switch (Statics.CurrentRegion)
                 {
                     case RegionName.NorthAmerica:
@@ -86,6 +92,23 @@ namespace DrateVia
             }
         }
 
-        public static string SlackSupportChannel => "https://hooks.slack.com/services/SLACK_WEBHOOK_PATH";
+        public static string SlackSupportChannel => (IsDevelopment ? LocalServer : "https://hooks.slack.com") + "/services/SLACK_WEBHOOK_PATH";
+
+        public static string GoogleAnalyticsBaseUrl => IsDevelopment ? LocalServer : "https://www.google-analytics.com";
+
+        /// <summary>
+        /// The S3 client's settings: the region's S3, or under Development the server stand-in on
+        /// this machine, addressed by path (host/bucket/key).
+        /// </summary>
+        public static Amazon.S3.AmazonS3Config AmazonS3Config => IsDevelopment
+            ? new Amazon.S3.AmazonS3Config { ServiceURL = LocalServer, ForcePathStyle = true, AuthenticationRegion = AmazonS3Region.SystemName }
+            : new Amazon.S3.AmazonS3Config { RegionEndpoint = AmazonS3Region };
+
+        /// <summary>
+        /// Environment.Development points the app's own addresses at the server stand-in on this
+        /// machine.
+        /// </summary>
+        private static bool IsDevelopment => Statics.CurrentEnvironment == Environment.Development;
+        private const string LocalServer = "http://localhost:5080";
     }
 }

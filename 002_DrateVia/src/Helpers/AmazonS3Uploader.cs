@@ -17,7 +17,7 @@ namespace DrateVia.Helpers
             // A fresh GUID per upload keeps keys from colliding; the extension is always .png
             // whatever the source format.
             string fileName = System.Guid.NewGuid().ToString() + ".png";
-            AmazonS3Client client = new AmazonS3Client(Endpoints.AmazonS3AccessKey, Endpoints.AmazonS3SecretKey, Endpoints.AmazonS3Region);
+            AmazonS3Client client = new AmazonS3Client(Endpoints.AmazonS3AccessKey, Endpoints.AmazonS3SecretKey, Endpoints.AmazonS3Config);
             // Process-wide setting, so it affects every S3 client, not just this one.
             AWSConfigsS3.UseSignatureVersion4 = true;
             TransferUtilityUploadRequest fileTransferUtilityRequest = new TransferUtilityUploadRequest

@@ -68,11 +68,12 @@ namespace DrateVia.Helpers
         {
             switch (environment)
             {
-                // Non-production environments use a fixed agent manager whatever the region.
+                // Non-production environments use a fixed agent manager whatever the region; Development
+                // uses the server stand-in on this machine.
                 case ZALLEVEX.Platforms.Common.Models.Environment.QA:
                     return "agentmanager@integrationtest.chathost.example/qa";
                 case ZALLEVEX.Platforms.Common.Models.Environment.Development:
-                    return "agentmanager@im.chathost.example/v1";
+                    return "agentmanager@localhost/v1";
                 case ZALLEVEX.Platforms.Common.Models.Environment.Production:
                 default:
                     return GetAgentManagerForRegion(region);

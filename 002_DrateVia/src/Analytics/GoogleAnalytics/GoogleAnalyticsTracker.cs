@@ -107,7 +107,7 @@ namespace DrateVia.Analytics.GoogleAnalytics
 			var rawPayload = Uri.EscapeUriString(payload.AsRawQueryString());
 			Task.Run(async () =>
 			{
-				await httpGateway.Post<EmptyGatewayResultResponse>("https://www.google-analytics.com/collect", rawPayload);
+				await httpGateway.Post<EmptyGatewayResultResponse>(Endpoints.GoogleAnalyticsBaseUrl + "/collect", rawPayload);
 			});
 		}
 
@@ -137,7 +137,7 @@ namespace DrateVia.Analytics.GoogleAnalytics
 
 					// easer to build then sressing like this! ;p
 					var rawPayload = string.Join("\n", payloadRawStrings);
-					await httpGateway.Post<EmptyGatewayResultResponse>("https://www.google-analytics.com/batch", rawPayload);
+					await httpGateway.Post<EmptyGatewayResultResponse>(Endpoints.GoogleAnalyticsBaseUrl + "/batch", rawPayload);
 				}
 			}
 			finally
