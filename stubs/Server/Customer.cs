@@ -178,6 +178,30 @@ namespace DrateVia.Stubs.Server
                 }
             });
 
+            // Any IQ the vendor's server could send on a conversation: {"namespace": "jabber:iq:cao:X", "children": {"Name": "value", ...}}.
+            customer.MapPost("/conversations/{id:int}/iq", async (int id, HttpRequest request) =>
+            {
+                var conversation = state.FindConversation(id);
+                if (conversation == null) return Problem(404, $"No conversation {id}.");
+                var body = await Json.ReadObject(request);
+                var ns = Json.Str(body, "namespace");
+                if (string.IsNullOrWhiteSpace(ns)) return Problem(400, "namespace is required.");
+                var children = (Json.Get(body, "children") as JsonObject ?? new JsonObject())
+                    .Select(p => new System.Xml.Linq.XElement(p.Key, p.Value is JsonValue v && v.TryGetValue<string>(out var text) ? text : p.Value?.ToJsonString()))
+                    .ToArray();
+                var delivered = await xmpp.SendIqToAgentAsync(conversation.Agent, conversation.Jid(state.Domain), XmppServer.Query(ns, children));
+                return Results.Json(new { visitId = id, @namespace = ns, delivered });
+            });
+
+            // Drops an agent's XMPP connections, as a server restart or network loss would.
+            customer.MapPost("/agents/{userName}/disconnect", async (string userName) =>
+            {
+                var agent = state.FindAgent(userName);
+                if (agent == null) return Problem(404, $"No agent '{userName}'.");
+                var dropped = await xmpp.DisconnectAsync(agent);
+                return Results.Json(new { agent = agent.UserName, dropped });
+            });
+
             customer.MapGet("/agents", () => Results.Json(state.Directory.Agents.Select(a =>
             {
                 var p = xmpp.Presence(a);

@@ -144,6 +144,14 @@ namespace DrateVia.Stubs.Server.Xmpp
         /// <summary>True when the agent has a connection whose presence is available with no show.</summary>
         public bool IsAvailable(AgentData agent) => agent != null && Presence(agent).Availability == "available";
 
+        /// <summary>Closes every connection of the agent without a stream error; returns how many.</summary>
+        public async Task<int> DisconnectAsync(AgentData agent)
+        {
+            var live = SessionsOf(agent);
+            foreach (var session in live) await session.CloseAsync(sendClose: false);
+            return live.Count;
+        }
+
         public bool IsConnected(AgentData agent) => agent != null && SessionsOf(agent).Count > 0;
 
         /// <summary>Transfer lists' online status: 0 offline, 1 online, 2 away or busy.</summary>
