@@ -81,6 +81,7 @@ namespace DrateVia.Stubs.Server
             app.MapConnectApi(state, xmpp);
             app.MapCustomerSide(state, xmpp);
             app.MapReceivers(state);
+            app.MapLiveEngage(state);
 
             xmpp.Start();
             await app.StartAsync();

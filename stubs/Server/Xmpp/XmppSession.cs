@@ -34,7 +34,10 @@ namespace DrateVia.Stubs.Server.Xmpp
             this.server = server;
             this.tcp = tcp;
             stream = tcp.GetStream();
+            remote = tcp.Client.RemoteEndPoint?.ToString();
         }
+
+        private readonly string remote;
 
         public AgentData Agent { get; private set; }
         public string Resource { get; private set; }
@@ -74,13 +77,18 @@ namespace DrateVia.Stubs.Server.Xmpp
             {
                 await StreamErrorAsync("not-well-formed", e.Message);
             }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine($"[server] xmpp {Who}: {e}");
+                await StreamErrorAsync("internal-server-error", e.Message);
+            }
             finally
             {
                 await CloseAsync(sendClose: false);
             }
         }
 
-        private string Who => FullJid ?? BareJid ?? ((System.Net.IPEndPoint)tcp.Client.RemoteEndPoint)?.ToString();
+        private string Who => FullJid ?? BareJid ?? remote;
 
         private async Task HandleAsync(StreamSplitter.Kind kind, XElement element)
         {
