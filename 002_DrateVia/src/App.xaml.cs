@@ -75,7 +75,7 @@ namespace DrateVia
 
             if (Statics.CurrentAgent != null)
             {
-                var conversationAPI = Statics.InjectorContainer.GetInstance<IConversations>();
+                var conversationAPI = Statics.InjectorContainer.GetInstanceOrNull<IConversations>();
                 if (conversationAPI != null)
                 {
                     Device.BeginInvokeOnMainThread(async () =>
@@ -197,10 +197,10 @@ namespace DrateVia
         {
             // Registers this App as the subscriber for notifications, messages, online/offline
             // changes and analytics. LiveEngage registers a second time with its own app.
-            Statics.InjectorContainer.GetInstance<IPlatformApp>()?.RegisterForNotifications(this, this, this);
+            Statics.InjectorContainer.GetInstanceOrNull<IPlatformApp>()?.RegisterForNotifications(this, this, this);
             if (Statics.CurrentPlatform == ZALLEVEX.Platforms.Common.Models.Platform.LiveEngage)
             {
-                Statics.InjectorContainer.GetInstance<ZALLEVEX.Platforms.LiveEngage.App>()?.RegisterForNotifications(this, this, this);
+                Statics.InjectorContainer.GetInstanceOrNull<ZALLEVEX.Platforms.LiveEngage.App>()?.RegisterForNotifications(this, this, this);
             }
             SetupInAppSupportListener();
         }
@@ -432,7 +432,7 @@ namespace DrateVia
 
                 try
                 {
-                    var agent = Statics.InjectorContainer.GetInstance<IAgent>();
+                    var agent = Statics.InjectorContainer.GetInstanceOrNull<IAgent>();
                     if (agent != null && !agent.IsConnected())
                     {
                         await agent.Reconnect();

@@ -41,7 +41,7 @@ namespace DrateVia.Helpers
             if (Statics.CurrentPlatform != Platform.LiveEngage)
             {
                 // Passes Automatic rather than the chosen region; LegacyLE is skipped entirely.
-                Statics.InjectorContainer?.GetInstance<IPlatformApp>()?.SetEnvironment(environment, RegionName.NotSet);
+                Statics.InjectorContainer?.GetInstanceOrNull<IPlatformApp>()?.SetEnvironment(environment, RegionName.NotSet);
             }
             AnalyticsTracker.ReportEnvironment(Statics.CurrentEnvironment.ToString());
         }

@@ -20,7 +20,7 @@ namespace DrateVia.Helpers
             // LegacyLE never receives SetEnvironment, here or in EnvironmentHelper.
             if (platform != Platform.LiveEngage)
             {
-                Statics.InjectorContainer?.GetInstance<IPlatformApp>()?.SetEnvironment(Statics.CurrentEnvironment, Statics.CurrentRegion);
+                Statics.InjectorContainer?.GetInstanceOrNull<IPlatformApp>()?.SetEnvironment(Statics.CurrentEnvironment, Statics.CurrentRegion);
             }
             AnalyticsTracker.ReportPlatform(Statics.CurrentPlatform.ToString());
         }

@@ -62,11 +62,11 @@ namespace DrateVia.Helpers
             }
 
             new DebugHelper().DebugEvent("Logoff - unsubscring all conversations subscriber");
-            var conversationsAPI = Statics.InjectorContainer.GetInstance<IConversations>();
+            var conversationsAPI = Statics.InjectorContainer.GetInstanceOrNull<IConversations>();
             conversationsAPI?.UnsubscribeAllFromConversations();
 
             new DebugHelper().DebugEvent("Logoff - calling IAgent.Logoff()");
-            var agentAPI = Statics.InjectorContainer.GetInstance<IAgent>();
+            var agentAPI = Statics.InjectorContainer.GetInstanceOrNull<IAgent>();
             if (agentAPI != null)
             {
                 await agentAPI.Logoff();
