@@ -150,7 +150,7 @@ namespace DrateVia.Stubs.Server
                 var agent = Me(context);
                 var body = await Json.ReadObject(context.Request);
                 var merchantId = Json.Int(body, "MerchantId", "MerchantID", "Merchant");
-                var phone = Json.Str(body, "CustomerPhone", "CustomerPhoneNumber", "ConsumerPhoneNumber", "PhoneNumber", "Phone", "CustomerTelephone");
+                var phone = Json.Str(body, "MobileNumber", "CustomerPhone", "CustomerPhoneNumber", "ConsumerPhoneNumber", "PhoneNumber", "Phone", "CustomerTelephone");
                 var message = Json.Str(body, "Message", "Text", "MessageText", "Body");
                 var name = Json.Str(body, "CustomerName", "ConsumerName", "Name");
                 var first = Json.Str(body, "CustomerFirstName", "ConsumerFirstName", "FirstName");
