@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+
+namespace DrateVia.Tests.LiveEngage
+{
+    /// <summary>
+    /// Test-only Forms platform services: timers on the thread pool, main-thread calls run at
+    /// once, Android as the runtime platform. Nothing else is needed by the support chat.
+    /// </summary>
+    public sealed class TestPlatformServices : IPlatformServices
+    {
+        public bool IsInvokeRequired => false;
+        public OSAppTheme RequestedTheme => OSAppTheme.Light;
+        public string RuntimePlatform => Device.Android;
+        public void BeginInvokeOnMainThread(Action action) => action();
+
+        public void StartTimer(TimeSpan interval, Func<bool> callback)
+        {
+            Timer timer = null;
+            timer = new Timer(_ =>
+            {
+                if (callback()) timer.Change(interval, Timeout.InfiniteTimeSpan);
+                else timer.Dispose();
+            }, null, interval, Timeout.InfiniteTimeSpan);
+        }
+
+        public Ticker CreateTicker() => throw new NotSupportedException();
+        public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
+        public string GetHash(string input) => throw new NotSupportedException();
+        public string GetMD5Hash(string input) => throw new NotSupportedException();
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => 14;
+        public Color GetNamedColor(string name) => Color.Default;
+        public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException();
+        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+        public void OpenUriAction(Uri uri) => throw new NotSupportedException();
+        public void QuitApplication() => throw new NotSupportedException();
+        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => throw new NotSupportedException();
+    }
+}
