@@ -47,13 +47,18 @@ namespace ZALLEVEX.Platforms.Connect
             switch (CurrentSession.Environment)
             {
                 // QA uses one address pair for every region.
-                case Environment.Qa:
+                case Environment.QA:
                     {
                         ConnectWebApi = "https://qa-api.vendor.example/api/";
                         OpenId = "https://qa-openid.vendor.example";
                         break;
                     }
-                // Production and every other non-QA environment pick addresses by region.
+                // Development is this machine: the server stand-in, for every region.
+                case Environment.Development:
+                    ConnectWebApi = "http://localhost:5080/api/";
+                    OpenId = "http://localhost:5080";
+                    break;
+                // Production picks addresses by region.
                 default:
                     ConnectWebApi = GetApiUrlForRegion();
                     OpenId = GetOpenIdUrlForRegion();
@@ -68,10 +73,10 @@ namespace ZALLEVEX.Platforms.Connect
 
             switch (CurrentSession.Region)
             {
-                case RegionName.US:
+                case RegionName.NorthAmerica:
                     openIdUrl = "https://openid.vendor.example";
                     break;
-                case RegionName.UK:
+                case RegionName.EU:
                     openIdUrl = "https://openid.vendor-uk.example";
                     break;
                 case RegionName.AU:
@@ -89,10 +94,10 @@ namespace ZALLEVEX.Platforms.Connect
 
             switch (CurrentSession.Region)
             {
-                case RegionName.US:
+                case RegionName.NorthAmerica:
                     apiUrl = "https://chat-api.vendor.example/api/";
                     break;
-                case RegionName.UK:
+                case RegionName.EU:
                     apiUrl = "https://chat-api.vendor-uk.example/api/";
                     break;
                 case RegionName.AU:

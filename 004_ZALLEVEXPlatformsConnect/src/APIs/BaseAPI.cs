@@ -29,7 +29,7 @@ namespace ZALLEVEX.Platforms.Connect.APIs
                 AccessToken = CurrentSession.AccessToken,
                 RefreshToken = CurrentSession.RefreshToken,
                 TokenExpiresAtUtc = CurrentSession.TokenExpiresAtUtc,
-                RefreshTokenFunction = RefreshAccessToken()
+                RefreshTokenFunction = RefreshAccessToken
             };
         }
 
@@ -37,6 +37,8 @@ namespace ZALLEVEX.Platforms.Connect.APIs
         {           
             var _auth = CurrentSession.InjectorContainer.GetInstance<IAgent>();
             await _auth.RefreshAccessToken(false);
+            // The request about to go out carries the token the refresh left in the session.
+            httpGateway.AddHeader(HttpGatewayHeader.Authorization, CurrentSession.AccessToken);
 
             // Reports true whether or not the refresh succeeded.
             return true;

@@ -29,7 +29,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
             CurrentSession.XmppGateway = new XmppGateway();
             CurrentSession.XmppGateway.CurrentStatusChanged += XmppGateway_CurrentStatusChanged;
             // Stays NOTAVAILABLE until the gateway raises CurrentStatusChanged.
-            CurrentStatus = AvailabilityStatus.NOTAVAILABLE;
+            CurrentStatus = AvailabilityStatus.NotAvailable;
         }
 
         public async Task<IsLoggedOnResult> UserIsLoggedOn(RegionName region, ZALLEVEX.Platforms.Common.Models.Environment environment, bool isFromAppStartUp)

@@ -79,7 +79,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                         if (conversationToTerminate == null) return;
 
                         // An unanswered conversation is removed and Removed is raised. The same
-                        // object is still marked terminated and sent as Updated below.
+                        // object is still marked terminated and sent as DetailsChanged below.
                         if (!conversationToTerminate.IsConversationAnswered)
                         {
                             //This is the case when agent is not notified there is a new incoming conversation.
@@ -97,7 +97,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                         // A terminated conversation shows no unread badge.
                         conversationToTerminate.UnreadMessageCount = 0;
 
-                        NotifyConversationSubscribers(conversationToTerminate, ConversationsNotificationType.Updated);
+                        NotifyConversationSubscribers(conversationToTerminate, ConversationsNotificationType.DetailsChanged);
 
                         App.ShowLocalNotification($"{AppResources.conversations_notification_conversationendedwith} {conversationToTerminate.VisitorName}", null, null, false, false);
 
@@ -115,7 +115,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                             MessageId = ((XmppXElementWithAddressAndId)iq).Id,
                             ConversationId = int.Parse(((XmppXElementWithAddress)iq).From.Resource),
                             DateSent = DateTime.Now,
-                            Type = MessageEventType.Message,
+                            Type = MessageEventType.Text,
                             Text = systemMessageIq.Text,
                             Source = MessageSource.System,
                             State = ChatStateCommon.Gone
@@ -147,7 +147,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
 
                     case "jabber:iq:cao:Terminate":
 
-                        GetObjectFromIq<CustomerTerminateIq>(iq);
+                        GetObjectFromIq<TerminateIq>(iq);
 
                         break;
 
@@ -177,7 +177,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
 
                     case "jabber:iq:cao:SendAsyncMessageStatus":
 
-                        GetObjectFromIq<SendAsyncMessageIq>(iq);
+                        GetObjectFromIq<SendAsyncMessageStatusIq>(iq);
 
                         break;
 
@@ -296,7 +296,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                         subscriber.OnConversationRemoved(conversation);
                         break;
 
-                    case ConversationsNotificationType.Updated:
+                    case ConversationsNotificationType.DetailsChanged:
                         subscriber.OnConversationDetailsChanged(conversation);
                         break;
                 }
@@ -394,7 +394,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                 CurrentSession.XmppGateway.AcceptConversation(conversation);
                 success = true;
             }
-            else if (conversation.Type == ConversationTypeCommonEnum.Text || conversation.Type == ConversationTypeCommonEnum.AsyncMessage)
+            else if (conversation.Type == ConversationTypeCommonEnum.MTC || conversation.Type == ConversationTypeCommonEnum.Async)
             {
                 success = await AcceptStatelessConversation(conversation);
             }
@@ -407,7 +407,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                     foundConversation.IsConversationAnswered = true;
                     foundConversation.Status = ConversationStatus.Assigned;
                     foundConversation.LastActivity = DateTime.Now;
-                    NotifyConversationSubscribers(foundConversation, ConversationsNotificationType.Updated);
+                    NotifyConversationSubscribers(foundConversation, ConversationsNotificationType.DetailsChanged);
                 }
             }
 
@@ -450,7 +450,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
             {
                 foundConversation.Status = ConversationStatus.Terminated;
                 foundConversation.LastActivity = DateTime.Now;
-                NotifyConversationSubscribers(foundConversation, ConversationsNotificationType.Updated);
+                NotifyConversationSubscribers(foundConversation, ConversationsNotificationType.DetailsChanged);
             }
         }
 
@@ -461,18 +461,18 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
             {
                 conversation.IsClosed = true;
                 conversation.LastActivity = DateTime.Now;
-                NotifyConversationSubscribers(conversation, ConversationsNotificationType.Updated);
+                NotifyConversationSubscribers(conversation, ConversationsNotificationType.DetailsChanged);
             }
         }
 
         private void EndAsyncMessageConversation(EndAsyncMessageConversationIq endAsyncIq)
         {
-            EndStatelessConversation(endAsyncIq.VisitID, ConversationTypeCommonEnum.AsyncMessage);
+            EndStatelessConversation(endAsyncIq.VisitID, ConversationTypeCommonEnum.Async);
         }
 
         private void EndTextConversation(EndTextConversationIq endTextIq)
         {
-            EndStatelessConversation(endTextIq.VisitID, ConversationTypeCommonEnum.Text);
+            EndStatelessConversation(endTextIq.VisitID, ConversationTypeCommonEnum.MTC);
         }
 
         /// <summary>
@@ -528,7 +528,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
         {
             if (alertIq.AlertTypeValue == AlertIqType.AsyncMessage || alertIq.AlertTypeValue == AlertIqType.MTC)
             {
-                var foundConversation = ConversationsList.FirstOrDefault(x => x.ConversationId == alertIq.VisitId && (x.Type == ConversationTypeCommonEnum.AsyncMessage || x.Type == ConversationTypeCommonEnum.Text));
+                var foundConversation = ConversationsList.FirstOrDefault(x => x.ConversationId == alertIq.VisitId && (x.Type == ConversationTypeCommonEnum.Async || x.Type == ConversationTypeCommonEnum.MTC));
 
                 if (foundConversation != null)
                 {
@@ -578,7 +578,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                         MessageId = lastInboundMessage.MessageId.ToString(),
                         ConversationId = conversation.ConversationId,
                         DateSent = lastInboundMessage.TimestampValue.ToLocalTime(),
-                        Type = MessageEventType.Message,
+                        Type = MessageEventType.Text,
                         Text = lastInboundMessage.Text,
                         Source = ConvertSpeakerTypeToMessageSource(lastInboundMessage.SpeakerType),
                         State = ChatStateCommon.Gone,
@@ -601,13 +601,13 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                     }
                 }
 
-                NotifyConversationSubscribers(conversation, ConversationsNotificationType.Updated);
+                NotifyConversationSubscribers(conversation, ConversationsNotificationType.DetailsChanged);
             }
         }
 
         /// <summary>
-        /// Creates a text or offline conversation from its first alert. The type is AsyncMessage
-        /// only for AsyncMessage alerts; MTC alerts become Text.
+        /// Creates a text or offline conversation from its first alert. The type is Async only
+        /// for AsyncMessage alerts; MTC alerts become MTC.
         /// </summary>
         private async Task ProcessNewStatelessConversation(AlertIq alertIq)
         {
@@ -615,7 +615,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
 
             var conversation = new ConversationCommonModel
             {
-                Type = (alertIq.AlertTypeValue == AlertIqType.AsyncMessage) ? ConversationTypeCommonEnum.AsyncMessage : ConversationTypeCommonEnum.Text,
+                Type = (alertIq.AlertTypeValue == AlertIqType.AsyncMessage) ? ConversationTypeCommonEnum.Async : ConversationTypeCommonEnum.MTC,
                 IsConversationAnswered = false,
                 ConversationId = alertIq.VisitId,
                 ShortcutPackage = alertIq.ShortcutPackage,
@@ -721,7 +721,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                 var conversation = ConversationsList.FirstOrDefault(x => x.ConversationId == message.ConversationId);
                 if (conversation != null)
                 {
-                    NotifyConversationSubscribers(conversation, ConversationsNotificationType.Updated);
+                    NotifyConversationSubscribers(conversation, ConversationsNotificationType.DetailsChanged);
                 }
 
                 // A subscription with a null ConversationId gets messages from every conversation;
@@ -770,8 +770,8 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
             var lastDateSet = DateTime.MinValue;
 
             var sharedResourcesHelper = CurrentSession.InjectorContainer.GetInstance<ISharedResourcesHelper>();
-            string todayString = sharedResourcesHelper.GetString(ShareResourceItem.Today);
-            string yesterdayString = sharedResourcesHelper.GetString(ShareResourceItem.Yesterday);
+            string todayString = sharedResourcesHelper.GetString(ShareResourceItem.PrettyTimeToday);
+            string yesterdayString = sharedResourcesHelper.GetString(ShareResourceItem.PrettyTimeYesterday);
 
             var prettifier = new PrettyTimeDisplay();
 
@@ -786,7 +786,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                     {
                         DateSent = message.DateSent.Date,
                         DateSentFormatted = prettifier.PrettifyConversationMessageSectionDate(message.DateSent, todayString, yesterdayString),
-                        Type = MessageEventType.DateSeparator,
+                        Type = MessageEventType.DateSeperator,
                         ConversationId = conversationId
                     });
                 }
@@ -836,7 +836,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                     conversation.LastInboundMessageDateTime = GetConversationsLastInboundMessageDate(conversation.ConversationId);
                     conversation.LastMessageTime = GetConversationsLastMessageDateTime(conversation.ConversationId);
 
-                    NotifyConversationSubscribers(conversation, ConversationsNotificationType.Updated);
+                    NotifyConversationSubscribers(conversation, ConversationsNotificationType.DetailsChanged);
                 }
 
                 return transcript;
@@ -989,7 +989,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                     MessageId = id,
                     ConversationId = conversation.ConversationId,
                     DateSent = messageTime,
-                    Type = MessageEventType.Message,
+                    Type = MessageEventType.Text,
                     Text = text,
                     Source = MessageSource.Agent, //We just assume it came from the agent,
                     State = ChatStateCommon.Gone, //We just assume it came from the agent (I mean it did),
@@ -1003,7 +1003,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
 
                 sent = true;
             }
-            else if(conversation.Type == ConversationTypeCommonEnum.Text || conversation.Type == ConversationTypeCommonEnum.AsyncMessage)
+            else if(conversation.Type == ConversationTypeCommonEnum.MTC || conversation.Type == ConversationTypeCommonEnum.Async)
             {
                 var response = await SendStatelessMessage(text, conversation);
                 if (response != null)
@@ -1017,21 +1017,21 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
             if (sent)
             {
                 // Replying to a closed text or offline conversation reopens it as assigned.
-                if ((conversation.Type == ConversationTypeCommonEnum.AsyncMessage || conversation.Type == ConversationTypeCommonEnum.Text) && conversation.IsClosed)
+                if ((conversation.Type == ConversationTypeCommonEnum.Async || conversation.Type == ConversationTypeCommonEnum.MTC) && conversation.IsClosed)
                 {
                     conversation.IsClosed = false;
                     conversation.Status = ConversationStatus.Assigned;
                     conversation.IsConversationAnswered = true;
                 }
 
-                if(conversation.Type == Common.Models.Conversation.ConversationTypeCommonEnum.AsyncMessage || conversation.Type == Common.Models.Conversation.ConversationTypeCommonEnum.Text)
+                if(conversation.Type == Common.Models.Conversation.ConversationTypeCommonEnum.Async || conversation.Type == Common.Models.Conversation.ConversationTypeCommonEnum.MTC)
                 {
                     var fakeMessageEvent = new MessageEventCommon
                     {
                         MessageId = id,
                         ConversationId = conversation.ConversationId,
                         DateSent = messageTime,
-                        Type = MessageEventType.Message,
+                        Type = MessageEventType.Text,
                         Text = text,
                         Source = MessageSource.Agent, //We just assume it came from the agent,
                         State = ChatStateCommon.Gone, //We just assume it came from the agent (I mean it did),

@@ -9,7 +9,7 @@ namespace ZALLEVEX.Platforms.Connect.Xmpp
         /// MatriX chat states map one to one. Any other value, including an undefined cast, becomes
         /// NotSet instead of throwing.
         /// </summary>
-        public static ChatStateCommon ConvertChatState(Chatstate chatstate)
+        public static ChatStateCommon ConvertChatState(this Chatstate chatstate)
         {
             switch (chatstate)
             {

@@ -141,7 +141,7 @@ namespace ZALLEVEX.Platforms.Connect.Xmpp
 				IsConnected = true;
 				ShouldBeConnected = true;
 
-				CurrentSession.XmppGateway.SetAvailability(AvailabilityStatus.AvailableForChat);
+				CurrentSession.XmppGateway.SetAvailability(AvailabilityStatus.Online);
 				App.OnEnteringOnlineMode();
 			}
 
@@ -239,7 +239,7 @@ namespace ZALLEVEX.Platforms.Connect.Xmpp
 			switch (newPresence.Show)
 			{
 				case Show.None:
-					CurrentStatus = AvailabilityStatus.AvailableForChat;
+					CurrentStatus = AvailabilityStatus.Online;
 					break;
 				default:
 					CurrentStatus = AvailabilityStatus.Offline;
@@ -288,9 +288,9 @@ namespace ZALLEVEX.Platforms.Connect.Xmpp
 				MessageId = message.Id,
 				ConversationId = conversationId,
 				DateSent = DateTime.Now,
-				Type = isEmptyMessage ? MessageEventType.StateUpdate : MessageEventType.TextMessage,
+				Type = isEmptyMessage ? MessageEventType.ChatStateEvent : MessageEventType.Text,
 				Text = message.Body,
-				Source = isEmptyMessage ? MessageSource.None : MessageSource.Client,
+				Source = isEmptyMessage ? MessageSource.None : MessageSource.Visitor,
 				State = message.Chatstate.ConvertChatState()
 			};
 
@@ -452,7 +452,7 @@ namespace ZALLEVEX.Platforms.Connect.Xmpp
 
 			switch (status)
 			{
-				case AvailabilityStatus.AvailableForChat:
+				case AvailabilityStatus.Online:
 					xmppClient.SendPresenceAsync(Show.None);
 					break;
 				case AvailabilityStatus.Offline:

@@ -24,9 +24,9 @@ namespace ZALLEVEX.Platforms.Connect.APIs.Agent
 
         public async Task<bool> ResetPassword(string emailId, string languageCode)
         {
-            // This uses a fixed base URL instead of the session endpoints, so it can be called
-            // without a session.
-            var endpoint = $"{"https://chat-api.example/api"}/agent/passwordresetrequest";
+            // The address is built from the environment and region rather than taken from the
+            // session endpoints, so it can be called without a session.
+            var endpoint = $"{new Endpoints().ConnectWebApi}{Endpoints.AgentResetPassword}";
 
             var requestModel = new ResetPasswordRequestModel()
             {

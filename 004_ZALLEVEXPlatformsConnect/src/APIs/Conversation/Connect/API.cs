@@ -320,7 +320,7 @@ namespace ZALLEVEX.Platforms.Connect.APIs.Conversation.Connect
                 ConversationId = conversation.ConversationId,
                 DateSent = transcript.TimeStampValue.ToLocalTime(),
                 Type = transcript.Type,
-                TextType = MessageTextType.Normal,
+                TextType = MessageTextType.PlainText,
                 Text = transcript.Text,
                 By = transcript.SpeakerName,
                 Source = transcript.Source,

@@ -40,10 +40,10 @@ namespace ZALLEVEX.Platforms.Connect.APIs.Conversation.Models
                         return MessageSource.System;
 
                     case "Agent":
-                        return MessageSource.Left;
+                        return MessageSource.Agent;
 
                     case "Customer":
-                        return MessageSource.Right;
+                        return MessageSource.Visitor;
                 }
 
                 return MessageSource.System;
