@@ -54,7 +54,7 @@ namespace ElnoNix.MessageCenter {
 			get {
 				const string __id = "getAbsListView.()Landroid/widget/AbsListView;";
 				try {
-					return global::Java.Lang.Object.GetObject<global::Android.Widget.AbsListView> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Android.Widget.AbsListView> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -85,7 +85,7 @@ namespace ElnoNix.MessageCenter {
 			get {
 				const string __id = "getAdapter.()Lcom/elnonix/messagecenter/MessageViewAdapter;";
 				try {
-					return global::Java.Lang.Object.GetObject<global::ElnoNix.MessageCenter.MessageViewAdapter> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::ElnoNix.MessageCenter.MessageViewAdapter> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -119,7 +119,7 @@ namespace ElnoNix.MessageCenter {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-				return global::Java.Lang.Object.GetObject<global::ElnoNix.MessageCenter.MessageViewAdapter> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args), JniHandleOwnership.TransferLocalRef)!;
+				return global::Java.Lang.Object.GetObject<global::ElnoNix.MessageCenter.MessageViewAdapter> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
 			}
 		}
@@ -186,7 +186,7 @@ namespace ElnoNix.MessageCenter {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (p0);
-				return global::Java.Lang.Object.GetObject<global::ElnoNix.RichPush.RichPushMessage> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args), JniHandleOwnership.TransferLocalRef)!;
+				return global::Java.Lang.Object.GetObject<global::ElnoNix.RichPush.RichPushMessage> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
 			}
 		}

@@ -11,7 +11,7 @@ namespace ElnoNix.Push
 	/// must match the one given to _members.
 	/// </summary>
 	[global::Android.Runtime.Register ("com/elnonix/push/PushMessage", DoNotGenerateAcw=true)]
-	public class PushMessage : global::Java.Lang.Object, global::Android.OS.IParcelable, global::ElnoNix.Json.IJsonSerializable
+	public unsafe class PushMessage : global::Java.Lang.Object, global::Android.OS.IParcelable, global::ElnoNix.Json.IJsonSerializable
 	{
 
 		/// <summary>

@@ -46,7 +46,7 @@ namespace ElnoNix.Actions.Tags {
 				try {
 					// The trailing ! asserts the result is non-null, though the wrapper still
 					// yields null if Java returns null.
-					return global::Java.Lang.Object.GetObject<global::ElnoNix.Push.PushManager> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null), JniHandleOwnership.TransferLocalRef)!;
+					return global::Java.Lang.Object.GetObject<global::ElnoNix.Push.PushManager> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef)!;
 				} finally {
 				}
 			}
@@ -88,7 +88,7 @@ namespace ElnoNix.Actions.Tags {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-				return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionResult> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args), JniHandleOwnership.TransferLocalRef)!;
+				return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionResult> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
 			}
 		}

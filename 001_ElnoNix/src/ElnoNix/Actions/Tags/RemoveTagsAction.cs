@@ -124,7 +124,7 @@ namespace ElnoNix.Actions.Tags {
 				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				// The returned local reference is handed to the wrapper (TransferLocalRef), which
 				// becomes responsible for releasing it.
-				return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionResult> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args), JniHandleOwnership.TransferLocalRef)!;
+				return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionResult> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
 			}
 		}

@@ -1,0 +1,62 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Elnonix.Images {
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.elnonix.images']/interface[@name='ImageLoader']"
+	[Register ("com/elnonix/images/ImageLoader", "", "Com.Elnonix.Images.IImageLoaderInvoker")]
+	public partial interface IImageLoader : IJavaObject, IDisposable {
+	}
+
+	[global::Android.Runtime.Register ("com/elnonix/images/ImageLoader", DoNotGenerateAcw=true)]
+	internal partial class IImageLoaderInvoker : global::Java.Lang.Object, IImageLoader {
+		internal static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/images/ImageLoader", typeof (IImageLoaderInvoker));
+
+		static IntPtr java_class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		IntPtr class_ref;
+
+		public static IImageLoader GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<IImageLoader> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+							JNIEnv.GetClassNameFromInstance (handle), "com.elnonix.images.ImageLoader"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IImageLoaderInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+	}
+}
