@@ -2,8 +2,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
 using ZALLEVEX.Platforms.Common.Enums;
+using ZALLEVEX.Platforms.Common.Models;
+using ZALLEVEX.Platforms.LiveEngage.APIs.ServerChat;
 using ZALLEVEX.Platforms.LiveEngage.APIs.ServerChat.Models;
 using static DrateVia.Tests.LiveEngage.LiveEngageFixture;
+using Environment = ZALLEVEX.Platforms.Common.Models.Environment;
 
 namespace DrateVia.Tests.LiveEngage
 {
@@ -120,7 +123,7 @@ namespace DrateVia.Tests.LiveEngage
             Assert.Equal("visitor", desk.GetProperty("endedBy").GetString());
             Assert.False(chat.IsInChat);
             Assert.Empty(chat.ChatEvents);
-            Assert.Empty(f.NewChat().ChatEvents);
+            Assert.Empty(new API(Environment.Development, RegionName.NorthAmerica).ChatEvents);
         }
 
         [Fact]
