@@ -32,7 +32,7 @@ namespace Matrix
         /// <summary>Holds the current state: a new subscriber gets it at once, then every change.</summary>
         public IObservable<SessionState> Subject => subject;
 
-        public SessionState Value => subject.Value;
+        internal SessionState Value => subject.Value;
 
         internal void Set(SessionState state)
         {

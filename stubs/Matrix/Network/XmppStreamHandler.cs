@@ -303,6 +303,11 @@ namespace Matrix.Network
         /// <summary>Fails a connect in progress and closes the connection.</summary>
         private void Fail(Exception exception)
         {
+            if (exception is AggregateException aggregate && aggregate.InnerExceptions.Count == 1)
+            {
+                exception = aggregate.InnerException;
+            }
+
             sessionStarted.TrySetException(exception ?? new IOException("The XMPP connection failed."));
             context?.CloseAsync();
         }

@@ -2,7 +2,7 @@
 // jabber:iq:register, jabber:iq:search, user search). Each holds only the XML namespace of its protocol.
 namespace Matrix.Xmpp.Last
 {
-    public static class LastNamespace
+    internal static class LastNamespace
     {
         public const string Value = "jabber:iq:last";
     }
@@ -10,7 +10,7 @@ namespace Matrix.Xmpp.Last
 
 namespace Matrix.Xmpp.Register
 {
-    public static class RegisterNamespace
+    internal static class RegisterNamespace
     {
         public const string Value = "jabber:iq:register";
     }
@@ -18,7 +18,7 @@ namespace Matrix.Xmpp.Register
 
 namespace Matrix.Xmpp.Search
 {
-    public static class SearchNamespace
+    internal static class SearchNamespace
     {
         public const string Value = "jabber:iq:search";
     }
@@ -26,7 +26,7 @@ namespace Matrix.Xmpp.Search
 
 namespace Matrix.Extensions.Client.UserSearch
 {
-    public static class UserSearchNamespace
+    internal static class UserSearchNamespace
     {
         public const string Value = "jabber:iq:search";
     }
