@@ -279,5 +279,7 @@ namespace Android.Locations
 	public partial class Location : global::Java.Lang.Object
 	{
 		protected Location (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public Location (string provider) { global::Java.Interop.Jvm.Find (Handle).Props ["Provider"] = global::Java.Interop.Jvm.NewString (provider); }
+		public string Provider => global::Java.Interop.Jvm.GetString ((IntPtr) global::Java.Interop.Jvm.Find (Handle).Props ["Provider"]);
 	}
 }

@@ -19,6 +19,7 @@ namespace Java.Interop
 		public object[] Init = new object[0];
 		public readonly Dictionary<string, object> Props = new Dictionary<string, object> ();
 		public readonly Dictionary<string, List<IntPtr>> Slots = new Dictionary<string, List<IntPtr>> ();
+		public readonly Dictionary<string, object> Keyed = new Dictionary<string, object> ();
 		public object Peer;
 	}
 
@@ -257,6 +258,16 @@ namespace Java.Interop
 						singletons [cls] = single = New (cls).Handle;
 					return single;
 				}
+				// addX/setX/putX (key, value) and getX (key): a value kept under a string key.
+				string key = args.Length > 0 && args [0] is IntPtr && Find ((IntPtr) args [0])?.Value is string ? (string) Find ((IntPtr) args [0]).Value : null;
+				if (key != null && args.Length == 2 && (name.StartsWith ("add") || name.StartsWith ("set") || name.StartsWith ("put"))) {
+					target.Keyed [key] = args [1];
+					return ret == "V" ? null : ret [0] == 'L' ? (object) target.Handle : Default (ret);
+				}
+				if (key != null && args.Length == 1 && name.StartsWith ("get") && target.Keyed.ContainsKey (key))
+					return target.Keyed [key];
+				if (key != null && args.Length == 1 && name.StartsWith ("remove") && target.Keyed.Remove (key))
+					return ret == "Z" ? (object) true : Default (ret);
 				string prop = Property (name, args.Length);
 				if (prop != null && name.StartsWith ("set") && args.Length > 0) {
 					target.Props [prop] = args.Length == 1 ? args [0] : args;
@@ -269,10 +280,10 @@ namespace Java.Interop
 					return v;
 				}
 				if ((name.StartsWith ("add") || name.StartsWith ("remove")) && args.Length == 1 && args [0] is IntPtr) {
-					var key = name.Substring (name.StartsWith ("add") ? 3 : 6);
+					var slotName = name.Substring (name.StartsWith ("add") ? 3 : 6);
 					List<IntPtr> slot;
-					if (!target.Slots.TryGetValue (key, out slot))
-						target.Slots [key] = slot = new List<IntPtr> ();
+					if (!target.Slots.TryGetValue (slotName, out slot))
+						target.Slots [slotName] = slot = new List<IntPtr> ();
 					bool changed = name.StartsWith ("add") ? Add (slot, (IntPtr) args [0]) : slot.Remove ((IntPtr) args [0]);
 					return ret == "Z" ? changed : ret [0] == 'L' ? (object) target.Handle : Default (ret);
 				}

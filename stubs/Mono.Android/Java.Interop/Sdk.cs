@@ -21,8 +21,10 @@ namespace Java.Interop
 				airship.Props ["Application"] = args [0];
 				if (args.Length > 1 && sig.Contains ("AirshipConfigOptions"))
 					airship.Props ["AirshipConfigOptions"] = args [1];
-				airship.Props ["TakingOff"] = false;
-				airship.Props ["Flying"] = flying = true;
+				foreach (var state in new [] { airship, target }) {
+					state.Props ["TakingOff"] = false;
+					state.Props ["Flying"] = flying = true;
+				}
 				if (sig.Contains ("OnReadyCallback"))
 					waiting.Add ((IntPtr) args [args.Length - 1]);
 				Ready ();
