@@ -331,12 +331,13 @@ namespace ZALLEVEX.Platforms.Connect.Xmpp
 			if (ns != null) { IqEvent?.Invoke(this, iq); }
 
 			// Every incoming Get or Set is answered with a receipt IQ carrying the same Id and
-			// namespace, so the server doesn't wait on a reply.
+			// namespace, so the server doesn't wait on a reply. An IQ without a namespaced payload
+			// (a ping) gets a query in no namespace.
 			if (iq.Type == IqType.Set || iq.Type == IqType.Get)
 			{
 				var ackMessage = new ReadReceiptOutboundIq()
 				{
-					Namespace = ns,
+					Namespace = ns ?? "",
 					To = iq.From,
 					Id = iq.Id
 				};

@@ -18,6 +18,10 @@ using ZALLEVEX.Platforms.Common.Models;
 using ZALLEVEX.Platforms.Common.Models.Conversation;
 using ZALLEVEX.Platforms.Common.PubSub;
 using ZALLEVEX.Platforms.Connect;
+using ZALLEVEX.Platforms.Connect.Xmpp.Handlers;
+using Matrix;
+using Matrix.Extensions.Client.Presence;
+using Matrix.Xmpp;
 using ZALLEVEX.Xamarin.Interfaces;
 using Environment = ZALLEVEX.Platforms.Common.Models.Environment;
 
@@ -120,6 +124,20 @@ namespace DrateVia.Tests.Connect
             var visitId = started.GetProperty("visitId").GetInt32();
             await WaitFor(() => Find(visitId) != null, $"conversation {visitId}");
             return Find(visitId);
+        }
+
+        /// <summary>Another agent, bob, signed in and available with an XMPP client of his own.</summary>
+        public static async Task<XmppClient> SignInBob()
+        {
+            var bob = new XmppClient((pipeline, session) => { })
+            {
+                Username = "bob", Password = "bob-jabber", XmppDomain = "localhost", Port = 5224, Resource = "desk",
+                TlsHandlerProvider = new MatrixTlsHandler()
+            };
+            await bob.ConnectAsync();
+            await bob.SendPresenceAsync(Show.None);
+            await WaitFor(async () => (await Customer("agents")).EnumerateArray().Any(a => a.GetProperty("userName").GetString() == "bob" && a.GetProperty("presence").GetString() == "available"));
+            return bob;
         }
 
         public ConversationCommonModel Find(int visitId) => Conversations.ConversationsList.ToList().FirstOrDefault(c => c.ConversationId == visitId);

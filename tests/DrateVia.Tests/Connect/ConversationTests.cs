@@ -1,6 +1,10 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Xml.Linq;
+using Matrix.Xml;
+using Matrix.Xmpp;
+using Matrix.Xmpp.Client;
 using Xunit;
 using ZALLEVEX.Platforms.Common.Enums;
 using ZALLEVEX.Platforms.Common.Models.Conversation;
@@ -233,6 +237,51 @@ namespace DrateVia.Tests.Connect
             Assert.Equal(chat.ConversationId, agents.VisitId);
             Assert.Equal(new[] { "Bob Baker", "Carol Chen" }, agents.TransferAgents.Select(a => a.Name));
             Assert.Equal(new[] { "Sales", "Service" }, departments.TransferDepartments.Select(d => d.Name));
+        }
+
+        [Fact]
+        public async Task OnlineAgentsNameAnotherAgentAndAForwardHandsTheChatToHim()
+        {
+            using var bob = await SignInBob();
+            var chat = await f.StartConversation("chat");
+            await f.Conversations.AcceptConversation(chat);
+
+            var online = (await f.Conversations.GetOnlineAgents(chat)).OnlineAgents.Single();
+            Assert.Equal("Bob Baker", online.Name);
+            f.Conversations.ForwardConversation(chat, online.ImId);
+
+            await WaitFor(async () => (await Customer($"conversations/{chat.ConversationId}/messages")).GetProperty("agent").GetString() == "bob");
+        }
+
+        [Fact]
+        public async Task TransfersGoOnlyToAnAvailableAgentOrDepartment()
+        {
+            using var bob = await SignInBob();
+            var chat = await f.StartConversation("chat");
+            var other = await f.StartConversation("chat");
+
+            Assert.False((await f.Conversations.TransferConversationToAgent(chat, AgentManager, 103)).Success);
+            var toBob = await f.Conversations.TransferConversationToAgent(chat, AgentManager, 102);
+            var toSales = await f.Conversations.TransferConversationToDepartment(other, AgentManager, 1);
+
+            Assert.True(toBob.Success, toBob.DisplayText);
+            Assert.Equal("This conversation has been transferred to Sales", toSales.DisplayText);
+        }
+
+        [Fact]
+        public async Task AnUnknownIqAndAPingAreAnsweredAndConversationsStillArrive()
+        {
+            using var bob = await SignInBob();
+            const string alice = "alice@localhost/CaoMac_Android_1.0.";
+            XNamespace unheard = "jabber:iq:cao:Unheard";
+
+            var unknown = await bob.SendIqAsync(new Iq { Type = IqType.Set, To = alice, Query = new XmppXElement(new XElement(unheard + "query", new XElement(unheard + "Thing"))) });
+            var ping = await bob.SendIqAsync(new Iq { Type = IqType.Get, To = alice, Query = new XmppXElement(new XElement(XName.Get("ping", "urn:xmpp:ping"))) });
+
+            Assert.Equal(IqType.Result, unknown.Type);
+            Assert.Equal(IqType.Result, ping.Type);
+            Assert.Contains("XMPP.Unknown Iq Received", f.DebugEvents);
+            await f.StartConversation("chat");
         }
 
         [Fact]
