@@ -14,6 +14,9 @@ namespace Host
         private Thread thread;
         private long lastDone = Stopwatch.GetTimestamp();
         private int running;
+        private long startedAt;
+        private int reported;
+        private Timer watchdog;
 
         /// <summary>Runs on the main thread after each queued item (the host checks the screen there).</summary>
         public Action AfterEach { get; set; }
@@ -24,6 +27,15 @@ namespace Host
         {
             thread = new Thread(Run) { IsBackground = true, Name = "main" };
             thread.Start();
+            // Android reports an app whose main thread stays busy ("not responding"); so does this.
+            watchdog = new Timer(_ =>
+            {
+                var busyFor = (Stopwatch.GetTimestamp() - Interlocked.Read(ref startedAt)) / (double)Stopwatch.Frequency;
+                if (Volatile.Read(ref running) == 1 && busyFor > 5 && Interlocked.Exchange(ref reported, 1) == 0)
+                {
+                    Console.WriteLine("[anr] the main thread has been busy for 5 s (blocked?)");
+                }
+            }, null, 1000, 1000);
         }
 
         public void Post(Action action) => queue.Add(action);
@@ -69,6 +81,8 @@ namespace Host
             SynchronizationContext.SetSynchronizationContext(new MainLoopContext(this));
             foreach (var action in queue.GetConsumingEnumerable())
             {
+                Interlocked.Exchange(ref startedAt, Stopwatch.GetTimestamp());
+                Volatile.Write(ref reported, 0);
                 Volatile.Write(ref running, 1);
                 try
                 {
