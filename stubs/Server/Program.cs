@@ -45,9 +45,53 @@ namespace DrateVia.Stubs.Server
     /// </summary>
     public static class ServerHost
     {
+        private static readonly SemaphoreSlim Gate = new SemaphoreSlim(1, 1);
+        private static readonly Dictionary<int, SharedServer> Running = new Dictionary<int, SharedServer>();
+
+        /// <summary>
+        /// Starts the server, or, when this process already runs one on the same HTTP port, hands out
+        /// another handle to it (its options stay those of the first start). The server stops when
+        /// the last handle is disposed.
+        /// </summary>
         public static async Task<RunningServer> StartAsync(ServerOptions options = null)
         {
             options ??= new ServerOptions();
+            await Gate.WaitAsync();
+            try
+            {
+                if (!Running.TryGetValue(options.HttpPort, out var shared))
+                {
+                    shared = await StartNewAsync(options);
+                    Running[options.HttpPort] = shared;
+                }
+                shared.Handles++;
+                return new RunningServer(shared);
+            }
+            finally
+            {
+                Gate.Release();
+            }
+        }
+
+        internal static async Task ReleaseAsync(SharedServer shared)
+        {
+            await Gate.WaitAsync();
+            try
+            {
+                if (--shared.Handles > 0) return;
+                Running.Remove(shared.Options.HttpPort);
+                shared.Xmpp.Stop();
+                await shared.App.StopAsync();
+                await shared.App.DisposeAsync();
+            }
+            finally
+            {
+                Gate.Release();
+            }
+        }
+
+        private static async Task<SharedServer> StartNewAsync(ServerOptions options)
+        {
             var agentsFile = options.AgentsFile ?? Path.Combine(AppContext.BaseDirectory, "agents.json");
             var state = new ServerState(DirectoryData.Load(agentsFile), options);
             var certificate = Certificates.ServerCertificate();
@@ -83,39 +127,52 @@ namespace DrateVia.Stubs.Server
             app.MapReceivers(state);
             app.MapLiveEngage(state);
 
-            xmpp.Start();
-            await app.StartAsync();
-            return new RunningServer(app, xmpp, state, options);
+            try
+            {
+                xmpp.Start();
+                await app.StartAsync();
+            }
+            catch
+            {
+                // A port already taken (by another process) leaves nothing half started.
+                xmpp.Stop();
+                await app.DisposeAsync();
+                throw;
+            }
+            return new SharedServer { App = app, Xmpp = xmpp, State = state, Options = options };
         }
     }
 
+    internal sealed class SharedServer
+    {
+        public WebApplication App;
+        public XmppServer Xmpp;
+        public ServerState State;
+        public ServerOptions Options;
+        public int Handles;
+    }
+
+    /// <summary>A handle to the running server; disposing the last handle stops it.</summary>
     public sealed class RunningServer : IAsyncDisposable, IDisposable
     {
-        private readonly WebApplication app;
-        private readonly XmppServer xmpp;
+        private readonly SharedServer shared;
+        private int disposed;
 
-        internal RunningServer(WebApplication app, XmppServer xmpp, ServerState state, ServerOptions options)
+        internal RunningServer(SharedServer shared)
         {
-            this.app = app;
-            this.xmpp = xmpp;
-            State = state;
-            HttpUrl = $"http://localhost:{options.HttpPort}";
-            HttpsUrl = $"https://localhost:{options.HttpsPort}";
-            XmppPort = options.XmppPort;
+            this.shared = shared;
         }
 
-        public ServerState State { get; }
-        public string HttpUrl { get; }
-        public string HttpsUrl { get; }
-        public int XmppPort { get; }
+        public ServerState State => shared.State;
+        public string HttpUrl => $"http://localhost:{shared.Options.HttpPort}";
+        public string HttpsUrl => $"https://localhost:{shared.Options.HttpsPort}";
+        public int XmppPort => shared.Options.XmppPort;
 
-        public Task WaitForShutdownAsync() => app.WaitForShutdownAsync();
+        public Task WaitForShutdownAsync() => shared.App.WaitForShutdownAsync();
 
         public async ValueTask DisposeAsync()
         {
-            xmpp.Stop();
-            await app.StopAsync();
-            await app.DisposeAsync();
+            if (Interlocked.Exchange(ref disposed, 1) == 0) await ServerHost.ReleaseAsync(shared);
         }
 
         public void Dispose() => DisposeAsync().AsTask().GetAwaiter().GetResult();
