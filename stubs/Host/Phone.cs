@@ -27,6 +27,7 @@ namespace Host
         private readonly MainLoop loop = new MainLoop();
         private readonly List<object> dialogs = new List<object>();
         private List<Page> shownChain = new List<Page>();
+        private List<View> shownOverlays = new List<View>();
         private Application app;
 
         public Phone(Func<Application> createApp)
@@ -140,6 +141,9 @@ namespace Host
                         continue;
                     }
                     Thread.Sleep(TimeSpan.FromSeconds(seconds));
+                    // Lets a task that failed unobserved in the meantime be reported.
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
                     Settle();
                     continue;
                 }
@@ -230,6 +234,13 @@ namespace Host
                     page.IsPlatformEnabled = true;
                 }
             }
+            var overlays = Overlays?.Invoke().ToList() ?? new List<View>();
+            foreach (var overlay in overlays.Except(shownOverlays))
+            {
+                Console.WriteLine("[popup] " + Screen.Summary(overlay));
+            }
+            shownOverlays = overlays;
+
             var chain = Screen.PageChain(app);
             if (chain.SequenceEqual(shownChain))
             {
