@@ -52,8 +52,11 @@ namespace ElnoNix.Example
 
 			// In-app message schedule.
 			var info = InAppMessageScheduleInfo.NewBuilder ().SetLimit (2).SetPriority (1).Build ();
-			var pending = airship.InAppMessagingManager.ScheduleMessage (info);
+			var inApp = airship.InAppMessagingManager;
+			var pending = inApp.ScheduleMessage (info);
 			Console.WriteLine ($"in-app: schedule info limit={info.Limit} priority={info.Priority}, scheduled: {pending}");
+			inApp.MessageDisplayed += (s, e) => Console.WriteLine ($"in-app: MessageDisplayed event for schedule {e.P0}");
+			JavaHost.Raise (inApp, "Listener", "onMessageDisplayed", "(Ljava/lang/String;Lcom/elnonix/iam/InAppMessage;)V", "welcome", null);
 
 			// Actions: add tags, custom event.
 			var addTags = new AddTagsAction ();

@@ -122,6 +122,24 @@ namespace DrateVia.Tests.ElnoNix
 		}
 
 		[Fact]
+		public void InApp_message_events_share_one_listener_until_both_are_empty ()
+		{
+			var manager = Airship ().InAppMessagingManager;
+			string displayed = null;
+			EventHandler<MessageDisplayedEventArgs> onDisplayed = (s, e) => displayed = e.P0;
+			EventHandler<MessageFinishedEventArgs> onFinished = (s, e) => { };
+			manager.MessageDisplayed += onDisplayed;
+			manager.MessageFinished += onFinished;
+			Assert.Single (JavaHost.Listeners (manager, "Listener"));
+			JavaHost.Raise (manager, "Listener", "onMessageDisplayed", "(Ljava/lang/String;Lcom/elnonix/iam/InAppMessage;)V", "schedule-1", null);
+			Assert.Equal ("schedule-1", displayed);
+			manager.MessageDisplayed -= onDisplayed;
+			Assert.Single (JavaHost.Listeners (manager, "Listener"));
+			manager.MessageFinished -= onFinished;
+			Assert.Empty (JavaHost.Listeners (manager, "Listener"));
+		}
+
+		[Fact]
 		public void Location_event_adds_calls_and_removes_its_listener ()
 		{
 			var location = Airship ().LocationManager;

@@ -964,6 +964,42 @@ namespace ElnoNix.Iam {
 			return new IInAppMessageListenerImplementor (this);
 		}
 
+		WeakReference weak_implementor_AddListener;
+
+		public event EventHandler<MessageDisplayedEventArgs> MessageDisplayed {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::ElnoNix.Iam.IInAppMessageListener, global::ElnoNix.Iam.IInAppMessageListenerImplementor> (
+						ref weak_implementor_AddListener,
+						__CreateIInAppMessageListenerImplementor,
+						AddListener,
+						__h => __h.OnMessageDisplayedHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::ElnoNix.Iam.IInAppMessageListener, global::ElnoNix.Iam.IInAppMessageListenerImplementor> (
+						ref weak_implementor_AddListener,
+						global::ElnoNix.Iam.IInAppMessageListenerImplementor.__IsEmpty,
+						__v => RemoveListener (__v),
+						__h => __h.OnMessageDisplayedHandler -= value);
+			}
+		}
+
+		public event EventHandler<MessageFinishedEventArgs> MessageFinished {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::ElnoNix.Iam.IInAppMessageListener, global::ElnoNix.Iam.IInAppMessageListenerImplementor> (
+						ref weak_implementor_AddListener,
+						__CreateIInAppMessageListenerImplementor,
+						AddListener,
+						__h => __h.OnMessageFinishedHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::ElnoNix.Iam.IInAppMessageListener, global::ElnoNix.Iam.IInAppMessageListenerImplementor> (
+						ref weak_implementor_AddListener,
+						global::ElnoNix.Iam.IInAppMessageListenerImplementor.__IsEmpty,
+						__v => RemoveListener (__v),
+						__h => __h.OnMessageFinishedHandler -= value);
+			}
+		}
+
 		/// <summary>
 		/// All member lookups and the threshold comparison for this class go through this table.
 		/// Its Java name must match the Register attribute on the class.

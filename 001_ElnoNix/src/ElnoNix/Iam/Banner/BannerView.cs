@@ -472,6 +472,76 @@ namespace ElnoNix.Iam.Banner {
 			return new IListenerImplementor (this);
 		}
 
+		WeakReference? weak_implementor_SetListener;
+
+		public event EventHandler<BannerClickedEventArgs> BannerClicked {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IListener, IListenerImplementor> (
+						ref weak_implementor_SetListener,
+						__CreateIListenerImplementor,
+						SetListener,
+						__h => __h.OnBannerClickedHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IListener, IListenerImplementor> (
+						ref weak_implementor_SetListener,
+						IListenerImplementor.__IsEmpty,
+						__v => SetListener (null),
+						__h => __h.OnBannerClickedHandler -= value);
+			}
+		}
+
+		public event EventHandler<ButtonClickedEventArgs> ButtonClicked {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IListener, IListenerImplementor> (
+						ref weak_implementor_SetListener,
+						__CreateIListenerImplementor,
+						SetListener,
+						__h => __h.OnButtonClickedHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IListener, IListenerImplementor> (
+						ref weak_implementor_SetListener,
+						IListenerImplementor.__IsEmpty,
+						__v => SetListener (null),
+						__h => __h.OnButtonClickedHandler -= value);
+			}
+		}
+
+		public event EventHandler<TimedOutEventArgs> TimedOut {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IListener, IListenerImplementor> (
+						ref weak_implementor_SetListener,
+						__CreateIListenerImplementor,
+						SetListener,
+						__h => __h.OnTimedOutHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IListener, IListenerImplementor> (
+						ref weak_implementor_SetListener,
+						IListenerImplementor.__IsEmpty,
+						__v => SetListener (null),
+						__h => __h.OnTimedOutHandler -= value);
+			}
+		}
+
+		public event EventHandler<UserDismissedEventArgs> UserDismissed {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IListener, IListenerImplementor> (
+						ref weak_implementor_SetListener,
+						__CreateIListenerImplementor,
+						SetListener,
+						__h => __h.OnUserDismissedHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IListener, IListenerImplementor> (
+						ref weak_implementor_SetListener,
+						IListenerImplementor.__IsEmpty,
+						__v => SetListener (null),
+						__h => __h.OnUserDismissedHandler -= value);
+			}
+		}
+
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.elnonix.iam.banner']/class[@name='BannerView']/interface[@name='BannerView.Listener']"
 		[Register ("com/elnonix/iam/banner/BannerView$Listener", "", "ElnoNix.Iam.Banner.BannerView/IListenerInvoker")]
 		public interface IListener : IJavaObject, IDisposable {
