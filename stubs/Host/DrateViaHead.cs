@@ -4,8 +4,6 @@
 // passes push payloads to PushHandler as the head does when a push arrives and when its
 // notification is tapped, lets the console choose the photo picker's next file, and taps the
 // notifications that the Plugin.LocalNotification stand-in shows.
-// Built only with the DRATEVIA constant (set in Host.csproj once the app compiles).
-#if DRATEVIA
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -171,4 +169,3 @@ namespace Host
         }
     }
 }
-#endif

@@ -1,7 +1,7 @@
 // Stands in for the phone that runs a Xamarin.Forms app (the Android head with Forms.Init and its
 // activity): it sets up the platform services, runs the app's main loop, sends start, sleep and
 // resume, shows alerts, action sheets and prompts on the console, and takes the user's touches as
-// typed commands on stdin. It knows nothing of any one app; Program.cs hands it the app.
+// typed commands on stdin. It knows nothing of any one app; DrateViaHead.cs hands it the app.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
