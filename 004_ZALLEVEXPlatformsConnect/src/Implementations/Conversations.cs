@@ -99,7 +99,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
 
                         NotifyConversationSubscribers(conversationToTerminate, ConversationsNotificationType.DetailsChanged);
 
-                        App.ShowLocalNotification($"{AppResources.conversations_notification_conversationendedwith} {conversationToTerminate.VisitorName}", null, null, false, false);
+                        App.ShowLocalNotification(string.Format(AppResources.conversations_notification_conversationendedwith, conversationToTerminate.VisitorName), null, null, false, false);
 
                         break;
 

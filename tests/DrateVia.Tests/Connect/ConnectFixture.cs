@@ -57,7 +57,7 @@ namespace DrateVia.Tests.Connect
             }
             var container = new Container();
             container.RegisterSingleton<ISharedResourcesHelper, SharedResourcesHelper>();
-            container.RegisterSingleton<IPlatformApp, App>();
+            container.RegisterSingleton<IPlatformApp, ZALLEVEX.Platforms.Connect.App>();
             container.RegisterSingleton<IAgent, ZALLEVEX.Platforms.Connect.Implementations.Agent>();
             container.RegisterSingleton<IConversations, ZALLEVEX.Platforms.Connect.Implementations.Conversations>();
             var app = container.GetInstance<IPlatformApp>();

@@ -169,7 +169,7 @@ namespace DrateVia.Tests.Connect
 
             await WaitFor(() => chat.Status == ConversationStatus.Terminated);
             Assert.True(chat.IsTerminatedByConsumer);
-            Assert.Contains(f.Notifications, n => n.EndsWith(" Dana Doe"));
+            Assert.Contains("Conversation Ended With Dana Doe", f.Notifications);
         }
 
         [Fact]
