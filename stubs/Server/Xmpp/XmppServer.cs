@@ -85,19 +85,24 @@ namespace DrateVia.Stubs.Server.Xmpp
 
         #region Sessions and presence
 
-        public async Task RegisterAsync(XmppSession session)
+        /// <summary>
+        /// Binds the session under the requested resource. When that full JID is taken by another live
+        /// connection the new one gets the resource with a suffix (RFC 6120 §7.7.2.2, third policy), so
+        /// two clients of one agent don't knock each other off in turn.
+        /// </summary>
+        public string Register(XmppSession session, string requested)
         {
-            XmppSession replaced;
             lock (sessions)
             {
-                replaced = sessions.FirstOrDefault(s => s.FullJid == session.FullJid);
-                if (replaced != null) sessions.Remove(replaced);
+                var resource = requested;
+                while (sessions.Any(s => s.Agent == session.Agent && s.Resource == resource))
+                {
+                    resource = requested + "-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                }
+                session.BindResource(resource);
                 sessions.Add(session);
                 Presence(session.Agent).Resources = SessionsOf(session.Agent).Select(s => s.Resource).ToList();
-            }
-            if (replaced != null)
-            {
-                await replaced.StreamErrorAsync("conflict", "Replaced by a new connection with the same resource.");
+                return resource;
             }
         }
 

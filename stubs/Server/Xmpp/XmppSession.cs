@@ -41,6 +41,7 @@ namespace DrateVia.Stubs.Server.Xmpp
 
         public AgentData Agent { get; private set; }
         public string Resource { get; private set; }
+        public void BindResource(string resource) => Resource = resource;
         public bool Bound => Resource != null;
         public string BareJid => Agent == null ? null : server.State.AgentJid(Agent);
         public string FullJid => Bound ? $"{BareJid}/{Resource}" : null;
@@ -228,8 +229,7 @@ namespace DrateVia.Stubs.Server.Xmpp
         {
             var requested = iq.Element(Bind + "bind")?.Element(Bind + "resource")?.Value?.Trim();
             var resource = string.IsNullOrEmpty(requested) ? Guid.NewGuid().ToString("N").Substring(0, 12) : requested;
-            Resource = resource;
-            await server.RegisterAsync(this);
+            server.Register(this, resource);
             await SendAsync(XmppServer.Result(iq, null, new XElement(Bind + "bind", new XElement(Bind + "jid", FullJid))));
             server.State.Log($"xmpp bound {FullJid}");
         }
