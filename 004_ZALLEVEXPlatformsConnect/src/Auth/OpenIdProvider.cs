@@ -112,7 +112,7 @@ namespace ZALLEVEX.Platforms.Connect.Auth
 
             // openIdResponse is dereferenced below only after this check, so a null response or
             // token falls through to the failure result.
-            if (!string.IsNullOrEmpty(openIdResponse?.Result.access_token))
+            if (!string.IsNullOrEmpty(openIdResponse?.Result?.access_token))
             {
                 // Takes the middle JWT segment; a token without a dot would throw on the index.
                 var tokenSections = openIdResponse.Result.access_token.Split('.');
