@@ -42,6 +42,9 @@ namespace DrateVia.ViewModels
             // because there is no try/finally.
             IsBusy = true;
 
+            // Before any logon no platform has been told the chosen environment, so Connect is told
+            // here where to send the request.
+            new ZALLEVEX.Platforms.Connect.App().SetEnvironment(Statics.CurrentEnvironment, Statics.CurrentRegion);
             IAgent agent = new Agent();
             // This always uses the Connect agent, whichever platform the logon screen targets. The
             // locale comes from current settings, so the reset email follows the device language.

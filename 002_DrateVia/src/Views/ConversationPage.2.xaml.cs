@@ -17,7 +17,9 @@ namespace DrateVia.Views
         /// </summary>
         private static T StaticResource<T>(string key)
         {
-            return (T)Application.Current.Resources[key];
+            // An OnPlatform value gives this platform's value, as StaticResource does in XAML.
+            var value = Application.Current.Resources[key];
+            return (T)(value is OnPlatform<string> onPlatform ? (string)onPlatform : value);
         }
 
         private static Binding InverseBinding(string path)

@@ -14,13 +14,14 @@ namespace DrateVia.Views
     {
         /// <summary>
         /// Page-level resources win over application resources; a key missing from both makes the
-        /// application lookup throw rather than return null.
+        /// application lookup throw rather than return null. An OnPlatform value gives this
+        /// platform's value, as StaticResource does in XAML.
         /// </summary>
         private object FindStaticResource(string key)
         {
             if (Resources.TryGetValue(key, out var value))
                 return value;
-            return Application.Current.Resources[key];
+            return Application.Current.Resources[key] is OnPlatform<string> onPlatform ? (string)onPlatform : Application.Current.Resources[key];
         }
 
         /// <summary>
