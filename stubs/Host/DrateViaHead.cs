@@ -3,7 +3,8 @@
 // Xamarin.Essentials stand-in, shows the Telerik stand-in's open popups (banners) on the screen,
 // passes push payloads to PushHandler as the head does when a push arrives and when its
 // notification is tapped, lets the console choose the photo picker's next file, and taps the
-// notifications that the Plugin.LocalNotification stand-in shows.
+// notifications that the Plugin.LocalNotification stand-in shows; it gives the app the device's id,
+// user agent and notification permission (IDevicePermissionsCheck).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -31,6 +32,11 @@ namespace Host
                 SeedPreference = (key, value) => Preferences.Set(key, value),
                 Overlays = () => RadPopup.OpenPopups.Select(p => p.Content).Where(c => c != null),
             };
+            // As the Android head does before LoadApplication: the device's id and user agent for
+            // analytics, and the notification permission check.
+            DrateVia.Statics.DevicePhysicalId = DeviceInfo.Name;
+            DrateVia.Statics.DeviceUserAgent = $"Mozilla/5.0 (Linux; Android {DeviceInfo.VersionString}; {DeviceInfo.Model})";
+            Xamarin.Forms.DependencyService.RegisterSingleton<DrateVia.Interfaces.IDevicePermissionsCheck>(new NotificationPermission());
             phone.Commands["photo"] = Photo;
             phone.Commands["push"] = Push;
             phone.Commands["notification"] = Notification;
@@ -114,6 +120,12 @@ namespace Host
             {
                 Console.WriteLine($"[host] no notification {rest} (`notification` lists them)");
             }
+        }
+
+        /// <summary>The head's notification permission: the host shows every notification on its console.</summary>
+        private sealed class NotificationPermission : DrateVia.Interfaces.IDevicePermissionsCheck
+        {
+            public bool NotificationsEnabled() => true;
         }
 
         private static string Describe(Dictionary<string, string> payload) =>

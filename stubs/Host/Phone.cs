@@ -179,7 +179,7 @@ namespace Host
                 case "type":
                     {
                         var (selector, text) = SplitSelector(rest);
-                        WithItem(selector, new[] { "entry", "editor", "search", "slider", "stepper" }, item => TypeInto(item, text));
+                        WithItem(selector, new[] { "entry", "editor", "search", "slider", "stepper", "time" }, item => TypeInto(item, text));
                         break;
                     }
                 case "pick":
@@ -569,6 +569,10 @@ namespace Host
                     return;
                 case Stepper stepper when double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var step):
                     stepper.Value = step;
+                    return;
+                case TimePicker picker when TimeSpan.TryParse(text, CultureInfo.InvariantCulture, out var time):
+                    picker.Time = time;
+                    Console.WriteLine($"[type] time {item.Number}: {picker.Time}");
                     return;
             }
             Console.WriteLine($"[host] item {item.Number} ({item.Kind}) takes no typing");

@@ -49,6 +49,12 @@ namespace Plugin.LocalNotification
             get { lock (sync) return shown.ToList(); }
         }
 
+        // The notifications waiting for their NotifyTime.
+        public IReadOnlyList<NotificationRequest> ScheduledNotifications
+        {
+            get { lock (sync) return scheduled.Values.Select(e => e.Key).ToList(); }
+        }
+
         // Shows the request now, or at its NotifyTime when that is later. A request with the id of
         // one already shown or scheduled replaces it.
         public void Show(NotificationRequest request)
