@@ -4,6 +4,7 @@ using DrateVia.Models;
 using DrateVia.Resources;
 using DrateVia.Views;
 using ZALLEVEX.Platforms.Common.Interfaces;
+using ZALLEVEX.Platforms.Common.Models.Auth;
 using static ZALLEVEX.Xamarin.Components.LoadSuccessFailAnimation;
 using System;
 using System.Threading.Tasks;
@@ -144,7 +145,20 @@ namespace DrateVia.ViewModels
                 agent = new ZALLEVEX.Platforms.LiveEngage.Implementations.Agent();
             }
 
-            var logonResult = await agent.Logon(Account, UserName, Password, Statics.CurrentRegion, Statics.CurrentEnvironment);
+            LogonResult logonResult;
+            var errorMessage = "Unable to logon";
+            try
+            {
+                logonResult = await agent.Logon(Account, UserName, Password, Statics.CurrentRegion, Statics.CurrentEnvironment);
+            }
+            catch (Exception ex)
+            {
+                // A platform that cannot log on (LiveEngage) says why, and the user sees that as
+                // the logon error.
+                AnalyticsTracker.TrackException(ex);
+                logonResult = new LogonResult { IsSuccess = false };
+                errorMessage = ex.Message;
+            }
             if (logonResult.IsSuccess)
             {
                 PostLogonStarted = true;
@@ -186,7 +200,7 @@ namespace DrateVia.ViewModels
                 // The failure animation gets up to 5 seconds to finish before the banner shows and
                 // the button text is restored.
                 await WaitForCurrentAnimationToFinish();
-                ShowBanner(BannerType.Failure, "Error", "Unable to logon");
+                ShowBanner(BannerType.Failure, "Error", errorMessage);
                 LogonButtonText = AppResources.logonpage_logonbutton_text;
                 IsBusy = false;
             }

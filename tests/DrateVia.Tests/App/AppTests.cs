@@ -51,12 +51,14 @@ namespace DrateVia.Tests.AppJobs
         }
 
         [Fact]
-        public async Task LogOn_FailsWithAnEmptyField_AWrongPassword_OrNoServer()
+        public async Task LogOn_FailsWithAnEmptyField_AWrongPassword_NoServer_OrTheLiveEngageTab()
         {
-            foreach (var (environment, user, password) in new[] { ("Development", "", "alice-pass"), ("Development", "alice", ""), ("Development", "alice", "wrong"), ("Production", "alice", "alice-pass") })
+            foreach (var (environment, user, password, liveEngage) in new[] { ("Development", "", "alice-pass", false), ("Development", "alice", "", false),
+                ("Development", "alice", "wrong", false), ("Production", "alice", "alice-pass", false), ("Development", "alice", "alice-pass", true) })
             {
                 Preferences.Set("CurrentPlatform", "NotSet");
                 var app = await f.StartApp(environment);
+                ((LogonViewModel)CurrentPage(app).BindingContext).UseLiveEngage = liveEngage;
                 var logon = await LogOn(app, user, password);
                 Assert.Equal(AnimationType.Failure, logon.LogonAnimationCurrentAnimation);
                 Assert.IsType<LogonPage>(CurrentPage(app));
