@@ -636,7 +636,7 @@ namespace DrateVia.ViewModels
 			// finish.
 			conversationsAPI.EndConversation(conversation);
 
-			string success = $"{AppResources.conversations_notification_conversationendedwith} {conversation.VisitorName}";
+			string success = string.Format(AppResources.conversations_notification_conversationendedwith, conversation.VisitorName);
 			this.ShowBanner(type: BannerType.Success, title: AppResources.conversationpage_end_conversation, message: success);
 
 			AnalyticsTracker.TrackEvent("Conversation Stopped", "Chat conversation ended by agent");
