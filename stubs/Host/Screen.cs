@@ -161,6 +161,12 @@ namespace Host
             var leaf = chain.LastOrDefault();
             if (leaf != null)
             {
+                // The navigation bar's title view (NavigationPage.TitleView) shows above the page.
+                var titleView = NavigationPage.GetTitleView(leaf);
+                if (titleView != null)
+                {
+                    Walk(titleView, items, false);
+                }
                 foreach (var child in ((IElementController)leaf).LogicalChildren)
                 {
                     Walk(child, items, false);
