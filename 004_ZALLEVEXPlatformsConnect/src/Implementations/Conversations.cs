@@ -747,12 +747,13 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                 }
 
                 // When a duplicate id comes back, the stored message is the one whose status
-                // changes. The incoming copy is not kept.
+                // changes: Sent for a receipt, Failed for a message the server refused. The
+                // incoming copy is not kept.
                 var sentMessage = Messages.FirstOrDefault(x => x.MessageId == message.MessageId);
 
                 if (sentMessage != null)
                 {
-                    sentMessage.SentMessageStatus = SentMessageStatusType.Sent;
+                    sentMessage.SentMessageStatus = message.SentMessageStatus;
                 }
             }
         }

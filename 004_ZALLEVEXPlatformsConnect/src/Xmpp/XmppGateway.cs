@@ -261,6 +261,16 @@ namespace ZALLEVEX.Platforms.Connect.Xmpp
 					{"Error", message.Error.Text },
 				});
 
+				// The server refused a message the agent sent: the local copy with this id is marked
+				// failed, which starts the app's resend.
+				NewMessageEvent?.Invoke(this, new MessageEventCommon
+				{
+					MessageId = message.Id,
+					ConversationId = int.Parse(message.From.Resource),
+					Type = MessageEventType.ChatStateEvent,
+					SentMessageStatus = SentMessageStatusType.Failed
+				});
+
 				return;
 			}
 

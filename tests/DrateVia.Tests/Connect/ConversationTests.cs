@@ -109,6 +109,20 @@ namespace DrateVia.Tests.Connect
         }
 
         [Fact]
+        public async Task AChatMessageTheServerRefusesIsMarkedFailed()
+        {
+            var chat = await f.StartConversation("chat");
+            await f.Conversations.AcceptConversation(chat);
+            await Customer($"conversations/{chat.ConversationId}/end", new { });
+            await WaitFor(() => chat.Status == ConversationStatus.Terminated);
+
+            await f.Conversations.SendMessage("Are you still there?", chat);
+            var sent = f.Conversations.Messages.Last(m => m.ConversationId == chat.ConversationId);
+
+            await WaitFor(() => sent.SentMessageStatus == SentMessageStatusType.Failed, "the refusal");
+        }
+
+        [Fact]
         public async Task ASmsMessageIsSentOverRestAndAFailedSendAddsNothing()
         {
             var sms = await f.StartConversation("sms");
