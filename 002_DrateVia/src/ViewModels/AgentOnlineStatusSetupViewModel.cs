@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using DrateVia.Analytics;
@@ -49,7 +50,7 @@ namespace DrateVia.ViewModels
 
         public override Task ViewAppearingAsync()
         {
-            AnalyticsTracker.TrackScreenView("Online Status Setup");
+            AnalyticsTracker.TrackScreenView(PageNames.OnlineReminder);
             return base.ViewAppearingAsync();
         }
 
@@ -74,6 +75,15 @@ namespace DrateVia.ViewModels
             settings.AutomaticLogoffDurationHours = hours >= NoAutomaticLogoutHours ? 0 : hours;
             settings.DailyLogonReminders.AlertTimeInMinutes = ReminderTime.TotalMinutes;
             var allAgentsSettings = new SettingsHelper().AllAgentsSettings;
+            var saved = allAgentsSettings.GetSettingsForAgent(agentId);
+            if (saved.AutomaticLogoffDurationHours != settings.AutomaticLogoffDurationHours)
+            {
+                AnalyticsTracker.TrackEvent(EventCategories.SettingChanged, EventNames.DefaultOnlineTimeChanged, settings.AutomaticLogoffDurationHours);
+            }
+            if (saved.DailyLogonReminders.AlertTimeInMinutes != settings.DailyLogonReminders.AlertTimeInMinutes || !saved.DailyLogonReminders.SelectedDays.SequenceEqual(settings.DailyLogonReminders.SelectedDays))
+            {
+                AnalyticsTracker.TrackEvent(EventCategories.SettingChanged, EventNames.OnlineReminderSet, string.Join(",", settings.DailyLogonReminders.SelectedDays), settings.DailyLogonReminders.AlertTimeInMinutes);
+            }
             allAgentsSettings.AddOrUpdate(agentId, settings);
             new SettingsHelper().AllAgentsSettings = allAgentsSettings;
 

@@ -45,13 +45,17 @@ namespace DrateVia.ViewModels
             NotificationsTroubleshootingTappedCommand = new Command(async () => await NavigateTo<NotificationsTroubleshootingViewModel>());
             FeedbackTappedCommand = new Command(async () => await NavigateTo<AgentFeedbackViewModel>());
             AboutAppTappedCommand = new Command(async () => await NavigateTo<AboutViewModel>());
-            SupportTappedCommand = new Command(async () => await NavigateTo<SupportConversationViewModel, ConversationPage>());
+            SupportTappedCommand = new Command(async () =>
+            {
+                AnalyticsTracker.TrackEvent(EventCategories.SupportConversation, EventNames.SupportConversationSideMenuClick);
+                await NavigateTo<SupportConversationViewModel, ConversationPage>();
+            });
             LogoffCommand = new Command(async () => await LogoffCommandExecutor());
         }
 
         public override Task ViewAppearingAsync()
         {
-            AnalyticsTracker.TrackScreenView("Agent");
+            AnalyticsTracker.TrackScreenView(PageNames.AgentInfo);
             var app = (App)Application.Current;
             AppIsOffline = app.AppIsInOfflineMode;
             app.OnAppIsInOfflineModeChanged += App_OnAppIsInOfflineModeChanged;

@@ -38,7 +38,7 @@ namespace DrateVia.ViewModels
 
         public override async Task ViewAppearingAsync()
         {
-            AnalyticsTracker.TrackScreenView("Notifications Troubleshooting");
+            AnalyticsTracker.TrackScreenView(PageNames.NotificationTroubleshooting);
             await RunChecks();
             await base.ViewAppearingAsync();
         }
