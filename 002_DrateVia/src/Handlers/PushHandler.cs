@@ -287,14 +287,14 @@ namespace DrateVia.Handlers
                 }
                 else
                 {
-                    return AppResources.bannernotifications_newmessagefrom + " " + customer;
+                    return string.Format(AppResources.bannernotifications_newmessagefrom, customer);
                 }
             }
             else
             {
                 if (!string.IsNullOrWhiteSpace(customer))
                 {
-                    return isHotLead ? AppResources.bannernotifications_newhotleadfrom + " " + customer : AppResources.bannernotifications_newmessagingconversationfrom + " " + customer;
+                    return string.Format(isHotLead ? AppResources.bannernotifications_newhotleadfrom : AppResources.bannernotifications_newmessagingconversationfrom, customer);
                 }
                 else
                 {
