@@ -10,7 +10,8 @@ namespace DrateVia.Tests.LiveEngage
 {
     /// <summary>
     /// Test-only Forms platform services: timers on the thread pool, main-thread calls run at
-    /// once, Android as the runtime platform. Nothing else is needed by the support chat.
+    /// once, Android as the runtime platform, the host's folder store (image addresses cache
+    /// there) and its animation ticker. Nothing else is needed by the support chat.
     /// </summary>
     public sealed class TestPlatformServices : IPlatformServices
     {
@@ -29,14 +30,22 @@ namespace DrateVia.Tests.LiveEngage
             }, null, interval, Timeout.InfiniteTimeSpan);
         }
 
-        public Ticker CreateTicker() => throw new NotSupportedException();
+        // Animations run on a loop of their own, as the host runs them on its main loop.
+        private static readonly Lazy<Host.MainLoop> animationLoop = new Lazy<Host.MainLoop>(() =>
+        {
+            var loop = new Host.MainLoop();
+            loop.Start();
+            return loop;
+        });
+
+        public Ticker CreateTicker() => new Host.HostTicker(animationLoop.Value);
         public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
         public string GetHash(string input) => throw new NotSupportedException();
         public string GetMD5Hash(string input) => throw new NotSupportedException();
         public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => 14;
         public Color GetNamedColor(string name) => Color.Default;
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException();
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+        public IIsolatedStorageFile GetUserStoreForApplication() => new Host.HostStorage(Path.Combine(Path.GetTempPath(), "dratevia-tests-isolated"));
         public void OpenUriAction(Uri uri) => throw new NotSupportedException();
         public void QuitApplication() => throw new NotSupportedException();
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => throw new NotSupportedException();
