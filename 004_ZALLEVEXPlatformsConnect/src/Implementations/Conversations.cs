@@ -726,7 +726,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
 
                 // A subscription with a null ConversationId gets messages from every conversation;
                 // otherwise only messages whose ConversationId matches are delivered.
-                foreach (var subscriber in messageSubscribers)
+                foreach (var subscriber in messageSubscribers.ToList())
                 {
                     if (subscriber.ConversationId == null || subscriber.ConversationId == message.ConversationId)
                     {
@@ -738,7 +738,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
             {
                 //The message.Text may be null or it may be a duplicate
                 //Either way we can still use it to check the chat state info
-                foreach (var subscriber in messageSubscribers)
+                foreach (var subscriber in messageSubscribers.ToList())
                 {
                     if (subscriber.ConversationId == null || subscriber.ConversationId == message.ConversationId)
                     {
