@@ -391,9 +391,12 @@ namespace DrateVia.Tests.Conversations
             f.App.SendResume();
             await WaitFor(() => agent.IsConnected(), 15);
 
-            // A dropped connection (the server's side going away) is restored.
+            // A dropped connection (the server's side going away) is seen and restored; the
+            // reconnect can be quicker than a poll of IsConnected, so the drop is read from the event.
+            var dropped = false;
+            agent.CurrentAvailabilityStatusChanged += (s, e) => dropped |= e.NewStatus == AvailabilityStatus.Offline;
             await Customer("agents/bob/disconnect", new { });
-            await WaitFor(() => !agent.IsConnected());
+            await WaitFor(() => dropped);
             await WaitFor(() => agent.IsConnected() && !f.App.AppIsInOfflineMode, 45);
         }
 
