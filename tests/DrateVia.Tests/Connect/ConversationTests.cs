@@ -183,7 +183,8 @@ namespace DrateVia.Tests.Connect
 
             await WaitFor(() => chat.Status == ConversationStatus.Terminated);
             Assert.True(chat.IsTerminatedByConsumer);
-            Assert.Contains("Conversation Ended With Dana Doe", f.Notifications);
+            // The notification follows the status change, so it is waited for too.
+            await WaitFor(() => f.Notifications.Contains("Conversation Ended With Dana Doe"), "the ended notification");
         }
 
         [Fact]
