@@ -15,6 +15,7 @@ using Xunit;
 using ZALLEVEX.Platforms.Common.Enums;
 using ZALLEVEX.Platforms.Common.Interfaces;
 using ZALLEVEX.Platforms.Common.Models.Conversation;
+using ZALLEVEX.Platforms.Common.PubSub;
 using static DrateVia.Tests.Conversations.ConversationsFixture;
 
 namespace DrateVia.Tests.Conversations
@@ -331,6 +332,7 @@ namespace DrateVia.Tests.Conversations
             var first = await f.Start(list, "sms");
             await f.Accept(list, first);
             var shown = NotificationCenter.Current.ShownNotifications.Count;
+            var reload = new ReloadProbe();
             f.App.SendSleep();
             try
             {
@@ -339,10 +341,25 @@ namespace DrateVia.Tests.Conversations
             }
             finally
             {
+                Api.SubscribeToConversations(reload);
                 f.App.SendResume();
             }
             NotificationCenter.Current.Tap(NotificationCenter.Current.ShownNotifications.Last());
             await WaitFor(() => f.CurrentPage is MainPage);
+            // The resume reloads the list from the server; a conversation started before that
+            // answer lands would be replaced by it, so the next test waits for it here.
+            await WaitFor(() => reload.Done);
+            Api.UnsubscribeFromConversations(reload);
+        }
+
+        /// <summary>Tells when a whole list has been loaded.</summary>
+        private class ReloadProbe : IConversationsSubscriber
+        {
+            public volatile bool Done;
+            public void OnConversationsAdded(System.Collections.Generic.List<ConversationCommonModel> conversations) => Done = true;
+            public void OnConversationAdded(ConversationCommonModel conversation) { }
+            public void OnConversationRemoved(ConversationCommonModel conversation) { }
+            public void OnConversationDetailsChanged(ConversationCommonModel conversation) { }
         }
 
         [Fact]
