@@ -194,6 +194,11 @@ namespace DrateVia.Stubs.Server.Xmpp
         private async Task HandOverAsync(Conversation conversation, AgentData from, AgentData to, string text)
         {
             State.AddLine(conversation, "System", "System", text);
+            // A text or offline conversation that moves on is ended on the first agent's list.
+            if (conversation.Kind != ConversationKind.Chat)
+            {
+                await SendIqToAgentAsync(from, conversation.Jid(State.Domain), EndStatelessQuery(conversation, text));
+            }
             conversation.Agent = to;
             conversation.Answered = false;
             State.Log($"conversation {conversation.VisitId} moved from {from.UserName} to {to.UserName}");
@@ -284,10 +289,16 @@ namespace DrateVia.Stubs.Server.Xmpp
             }
             else
             {
-                var ns = c.Kind == ConversationKind.Sms ? Cao + "EndTextConversation" : Cao + "EndAsyncMessageConversation";
-                query = Query(ns, E("VisitID", c.VisitId), E("SpeakerName", c.CustomerName), E("AgentName", c.Agent?.Name ?? string.Empty), E("Text", text));
+                query = EndStatelessQuery(c, text);
             }
             return SendIqToAgentAsync(c.Agent, c.Jid(State.Domain), query);
+        }
+
+        /// <summary>EndTextConversation for SMS, EndAsyncMessageConversation for async.</summary>
+        private XElement EndStatelessQuery(Conversation c, string text)
+        {
+            var ns = c.Kind == ConversationKind.Sms ? Cao + "EndTextConversation" : Cao + "EndAsyncMessageConversation";
+            return Query(ns, E("VisitID", c.VisitId), E("SpeakerName", c.CustomerName), E("AgentName", c.Agent?.Name ?? string.Empty), E("Text", text));
         }
 
         public Task<bool> SendSystemMessageAsync(Conversation c, string text) =>
