@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Json;
-using System.Net.Sockets;
 using System.Text.Json;
 using System.Threading.Tasks;
 using DrateVia.Helpers;
@@ -42,14 +40,7 @@ namespace DrateVia.Tests.AgentJobs
 
         public async Task InitializeAsync()
         {
-            try
-            {
-                server = await ServerHost.StartAsync(new ServerOptions { Log = false });
-            }
-            catch (Exception e) when (e is IOException || e is SocketException)
-            {
-                // The ports are taken: another test class of this run has started the stand-in.
-            }
+            server = await StandIn.StartAsync();
             DependencyService.RegisterSingleton<IDevicePermissionsCheck>(this);
             MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (page, a) => a.SetResult(Answer() == a.Accept));
             MessagingCenter.Subscribe<Page, PromptArguments>(this, "Xamarin.SendPrompt", (page, a) => a.SetResult(Answer()));

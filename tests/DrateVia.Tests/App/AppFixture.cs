@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Concurrent;
-using System.IO;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Text.Json;
 using System.Threading.Tasks;
 using DrateVia.Stubs.Server;
@@ -30,14 +28,7 @@ namespace DrateVia.Tests.AppJobs
 
         public async Task InitializeAsync()
         {
-            try
-            {
-                server = await ServerHost.StartAsync(new ServerOptions { Log = false });
-            }
-            catch (Exception e) when (e is IOException || e is SocketException)
-            {
-                // The ports are taken: another test class of this run has started the stand-in.
-            }
+            server = await StandIn.StartAsync();
             MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (page, a) => a.SetResult(Answer() == a.Accept));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, "Xamarin.ShowActionSheet", (page, a) => a.SetResult(Answer()));
             MessagingCenter.Subscribe<Page, PromptArguments>(this, "Xamarin.SendPrompt", (page, a) => a.SetResult(Answer()));

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Json;
-using System.Net.Sockets;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
@@ -47,14 +45,7 @@ namespace DrateVia.Tests.Connect
 
         public async Task InitializeAsync()
         {
-            try
-            {
-                server = await ServerHost.StartAsync(new ServerOptions { Log = false });
-            }
-            catch (Exception e) when (e is IOException || e is SocketException)
-            {
-                // The ports are taken: another test class of this run has started the stand-in.
-            }
+            server = await StandIn.StartAsync();
             var container = new Container();
             container.RegisterSingleton<ISharedResourcesHelper, SharedResourcesHelper>();
             container.RegisterSingleton<IPlatformApp, ZALLEVEX.Platforms.Connect.App>();

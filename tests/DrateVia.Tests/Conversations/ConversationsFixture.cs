@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Concurrent;
-using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Json;
-using System.Net.Sockets;
 using System.Text.Json;
 using System.Threading.Tasks;
 using DrateVia.Stubs.Server;
@@ -36,14 +34,7 @@ namespace DrateVia.Tests.Conversations
 
         public async Task InitializeAsync()
         {
-            try
-            {
-                Server = await ServerHost.StartAsync(new ServerOptions { Log = false });
-            }
-            catch (Exception e) when (e is IOException || e is SocketException)
-            {
-                // The ports are taken by another process's stand-in.
-            }
+            Server = await StandIn.StartAsync();
             MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (page, a) => a.SetResult(Answer() == a.Accept));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, "Xamarin.ShowActionSheet", (page, a) => a.SetResult(Answer()));
         }

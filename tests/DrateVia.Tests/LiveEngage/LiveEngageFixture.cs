@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Json;
-using System.Net.Sockets;
 using System.Text.Json;
 using System.Threading.Tasks;
 using DrateVia.Stubs.Server;
@@ -38,14 +36,7 @@ namespace DrateVia.Tests.LiveEngage
 
         public async Task InitializeAsync()
         {
-            try
-            {
-                server = await ServerHost.StartAsync(new ServerOptions { Log = false });
-            }
-            catch (Exception e) when (e is IOException || e is SocketException)
-            {
-                // The ports are taken: another test class of this run has started the stand-in.
-            }
+            server = await StandIn.StartAsync();
             Device.PlatformServices = new TestPlatformServices();
             var container = new Container();
             container.RegisterSingleton<ISharedResourcesHelper, SharedResourcesHelper>();
