@@ -284,7 +284,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
         /// </summary>
         private void NotifyConversationSubscribers(ConversationCommonModel conversation, ConversationsNotificationType notificationType)
         {
-            foreach (var subscriber in conversationsSubscribers)
+            foreach (var subscriber in conversationsSubscribers.ToList())
             {
                 switch (notificationType)
                 {
@@ -307,7 +307,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
         /// </summary>
         private void NotifyConversationSubscribers(List<ConversationCommonModel> conversations)
         {
-            foreach (var subscriber in conversationsSubscribers)
+            foreach (var subscriber in conversationsSubscribers.ToList())
             {
                 subscriber.OnConversationsAdded(conversations);
             }
