@@ -331,20 +331,22 @@ namespace DrateVia.Tests.Conversations
             var list = await f.List();
             var first = await f.Start(list, "sms");
             await f.Accept(list, first);
-            var shown = NotificationCenter.Current.ShownNotifications.Count;
+            // The app's notifications share one id, so a new one replaces one still in the shade.
+            var shown = NotificationCenter.Current.ShownNotifications;
+            NotificationRequest notification = null;
             var reload = new ReloadProbe();
             f.App.SendSleep();
             try
             {
                 await Customer("conversations", new { type = "sms", agent = "bob", name = "Nina Night", phone = "+15557654321", text = "Open tomorrow?" });
-                await WaitFor(() => NotificationCenter.Current.ShownNotifications.Count > shown);
+                await WaitFor(() => (notification = NotificationCenter.Current.ShownNotifications.Except(shown).FirstOrDefault(n => n.ReturningData == "conversations")) != null);
             }
             finally
             {
                 Api.SubscribeToConversations(reload);
                 f.App.SendResume();
             }
-            NotificationCenter.Current.Tap(NotificationCenter.Current.ShownNotifications.Last());
+            NotificationCenter.Current.Tap(notification);
             await WaitFor(() => f.CurrentPage is MainPage);
             // The resume reloads the list from the server; a conversation started before that
             // answer lands would be replaced by it, so the next test waits for it here.
