@@ -80,7 +80,7 @@ namespace DrateVia.Tests.AppJobs
         }
 
         /// <summary>The server stand-in's answer to a GET, as JSON.</summary>
-        public static async Task<JsonElement> Get(string path) => JsonDocument.Parse(await http.GetStringAsync(path)).RootElement;
+        public static async Task<JsonElement> Get(string path) => JsonDocument.Parse(await http.GetStringAsync(path).ConfigureAwait(false)).RootElement;
 
         public static async Task WaitFor(Func<bool> condition, int seconds = 10)
         {

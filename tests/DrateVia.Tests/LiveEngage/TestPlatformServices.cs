@@ -9,25 +9,35 @@ using Xamarin.Forms.Internals;
 namespace DrateVia.Tests.LiveEngage
 {
     /// <summary>
-    /// Test-only Forms platform services: timers on the thread pool, main-thread calls run at
-    /// once, Android as the runtime platform, the host's folder store (image addresses cache
-    /// there) and its animation ticker. Nothing else is needed by the support chat.
+    /// Test-only Forms platform services: the tests' one thread (xunit.runner.json) is the main
+    /// thread, as the phone's UI thread is, so main-thread calls and timer ticks from other threads
+    /// are posted to it (on it they run at once);
+    /// Android as the runtime platform, the host's folder store (image addresses cache there) and
+    /// its animation ticker. Nothing else is needed by the support chat.
     /// </summary>
     public sealed class TestPlatformServices : IPlatformServices
     {
-        public bool IsInvokeRequired => false;
+        private readonly SynchronizationContext main = SynchronizationContext.Current;
+        private readonly Thread mainThread = Thread.CurrentThread;
+
+        public bool IsInvokeRequired => main != null && Thread.CurrentThread != mainThread;
         public OSAppTheme RequestedTheme => OSAppTheme.Light;
         public string RuntimePlatform => Device.Android;
-        public void BeginInvokeOnMainThread(Action action) => action();
+
+        public void BeginInvokeOnMainThread(Action action)
+        {
+            if (!IsInvokeRequired) action();
+            else main.Post(_ => action(), null);
+        }
 
         public void StartTimer(TimeSpan interval, Func<bool> callback)
         {
             Timer timer = null;
-            timer = new Timer(_ =>
+            timer = new Timer(_ => BeginInvokeOnMainThread(() =>
             {
                 if (callback()) timer.Change(interval, Timeout.InfiniteTimeSpan);
                 else timer.Dispose();
-            }, null, interval, Timeout.InfiniteTimeSpan);
+            }), null, interval, Timeout.InfiniteTimeSpan);
         }
 
         // Animations run on a loop of their own, as the host runs them on its main loop.
