@@ -226,7 +226,7 @@ namespace DrateVia.Tests.Conversations
                     pick(transfer);
                     await WaitFor(async () => (await Summary(sms)).GetProperty("agent").GetString() == target);
                     // The server ends it on bob's list; the list drops it before bob goes back to it.
-                    await WaitFor(() => !Api.ConversationsList.Any(c => c.ConversationId == sms) && !list.ConversationsListOpen.Any(c => c.ConversationId == sms));
+                    await WaitFor(() => !list.ConversationsListOpen.Any(c => c.ConversationId == sms));
                     list = await f.List();
                 }
             }

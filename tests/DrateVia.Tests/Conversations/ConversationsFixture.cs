@@ -157,14 +157,15 @@ namespace DrateVia.Tests.Conversations
             }
         }
 
-        // A list that the app changes while the test reads it is read again.
+        // A list that the app changes while the test reads it (which can also show a null entry)
+        // is read again.
         private static bool Safely(Func<bool> condition)
         {
             try
             {
                 return condition();
             }
-            catch (InvalidOperationException)
+            catch (Exception e) when (e is InvalidOperationException || e is NullReferenceException)
             {
                 return false;
             }
