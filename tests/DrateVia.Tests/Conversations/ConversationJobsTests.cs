@@ -398,7 +398,9 @@ namespace DrateVia.Tests.Conversations
             }
             finally
             {
+                // The next test's customer finds bob available only once the server has his presence.
                 agent.SetAvailabilityStatus(AvailabilityStatus.Online);
+                await WaitFor(() => agent.CurrentStatus == AvailabilityStatus.Online);
             }
         }
 
