@@ -420,7 +420,7 @@ namespace DrateVia.Tests.Conversations
             agent.CurrentAvailabilityStatusChanged += (s, e) => dropped |= e.NewStatus == AvailabilityStatus.Offline;
             await Customer("agents/bob/disconnect", new { });
             await WaitFor(() => dropped);
-            await WaitFor(() => agent.IsConnected() && !f.App.AppIsInOfflineMode, 45);
+            await WaitFor(() => agent.IsConnected() && !f.App.AppIsInOfflineMode && agent.CurrentStatus == AvailabilityStatus.Online, 45);
         }
 
         private static System.Collections.Generic.IEnumerable<Element> Descendants(Element element) =>
