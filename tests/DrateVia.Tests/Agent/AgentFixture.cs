@@ -161,10 +161,5 @@ namespace DrateVia.Tests.AgentJobs
                 Assert.True(DateTime.UtcNow < end, "Timed out waiting");
             }
         }
-
-        private sealed class NoSystemResources : ISystemResourcesProvider
-        {
-            public IResourceDictionary GetSystemResources() => new ResourceDictionary();
-        }
     }
 }

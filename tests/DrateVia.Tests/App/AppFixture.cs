@@ -89,10 +89,5 @@ namespace DrateVia.Tests.AppJobs
                 Assert.True(DateTime.UtcNow < end, "Timed out waiting");
             }
         }
-
-        private sealed class NoSystemResources : ISystemResourcesProvider
-        {
-            public IResourceDictionary GetSystemResources() => new ResourceDictionary();
-        }
     }
 }

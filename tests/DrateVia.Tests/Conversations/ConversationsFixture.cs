@@ -170,10 +170,5 @@ namespace DrateVia.Tests.Conversations
                 return false;
             }
         }
-
-        private sealed class NoSystemResources : ISystemResourcesProvider
-        {
-            public IResourceDictionary GetSystemResources() => new ResourceDictionary();
-        }
     }
 }

@@ -11,9 +11,9 @@ namespace DrateVia.Tests.LiveEngage
     /// <summary>
     /// Test-only Forms platform services: the tests' one thread (xunit.runner.json) is the main
     /// thread, as the phone's UI thread is, so main-thread calls and timer ticks from other threads
-    /// are posted to it (on it they run at once);
-    /// Android as the runtime platform, the host's folder store (image addresses cache there) and
-    /// its animation ticker. Nothing else is needed by the support chat.
+    /// are posted to it (on it they run at once); Android as the runtime platform, the host's
+    /// folder store (image addresses cache there) and its animation ticker. Nothing else is needed
+    /// by the support chat.
     /// </summary>
     public sealed class TestPlatformServices : IPlatformServices
     {
@@ -59,5 +59,11 @@ namespace DrateVia.Tests.LiveEngage
         public void OpenUriAction(Uri uri) => throw new NotSupportedException();
         public void QuitApplication() => throw new NotSupportedException();
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => throw new NotSupportedException();
+    }
+
+    /// <summary>No system styles: the app's pages start without a platform's resources.</summary>
+    public sealed class NoSystemResources : ISystemResourcesProvider
+    {
+        public IResourceDictionary GetSystemResources() => new ResourceDictionary();
     }
 }
