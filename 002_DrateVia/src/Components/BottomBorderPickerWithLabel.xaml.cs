@@ -22,7 +22,7 @@ namespace DrateVia.Components
             set => SetValue(ItemsSourceProperty, value);
         }
 
-        public static BindableProperty SelectedItemProperty = BindableProperty.Create(nameof(SelectedItem), typeof(object), typeof(BottomBorderPickerWithLabel), null, propertyChanged: (bindable, oldVal, newVal) =>
+        public static BindableProperty SelectedItemProperty = BindableProperty.Create(nameof(SelectedItem), typeof(object), typeof(BottomBorderPickerWithLabel), null, BindingMode.TwoWay, propertyChanged: (bindable, oldVal, newVal) =>
         {
             BottomBorderPickerWithLabel labelAndPicker = bindable as BottomBorderPickerWithLabel;
             labelAndPicker.PickerField.SelectedItem = newVal;
@@ -37,7 +37,7 @@ namespace DrateVia.Components
         /// <summary>
         /// -1 means nothing is selected, which matches the picker's own "no selection" index.
         /// </summary>
-        public static BindableProperty SelectedIndexProperty = BindableProperty.Create(nameof(SelectedIndex), typeof(int), typeof(BottomBorderPickerWithLabel), -1, propertyChanged: (bindable, oldVal, newVal) =>
+        public static BindableProperty SelectedIndexProperty = BindableProperty.Create(nameof(SelectedIndex), typeof(int), typeof(BottomBorderPickerWithLabel), -1, BindingMode.TwoWay, propertyChanged: (bindable, oldVal, newVal) =>
         {
             BottomBorderPickerWithLabel labelAndPicker = bindable as BottomBorderPickerWithLabel;
             labelAndPicker.PickerField.SelectedIndex = (int)newVal;

@@ -201,11 +201,16 @@ namespace DrateVia.Tests.Conversations
             var info = await f.Open<ConsumerInfoViewModel>(conversation.ActionMenuTappedCommand);
             Assert.Equal("Dana", info.FirstName);
             info.Email = "dana@customer.example";
+            // Picked as a user picks, in the page's own picker.
+            Descendants(f.CurrentPage).OfType<Picker>().First(p => p.Items.Contains("FORD")).SelectedItem = "FORD";
             await f.Back();
             await WaitFor(() => !info.IsBusy && BannerShows("Consumer information successfully updated."));
 
             var again = await f.Open<ConsumerInfoViewModel>(conversation.VisitorNameTappedCommand);
             Assert.Equal("dana@customer.example", again.Email);
+            Assert.Equal("FORD", again.VoIMake);
+            // The contact preference the server keeps (Phone) shows in its picker.
+            Assert.Equal("Phone", Descendants(f.CurrentPage).OfType<Picker>().First().SelectedItem);
         }
 
         [Fact]
