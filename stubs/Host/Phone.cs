@@ -191,6 +191,9 @@ namespace Host
                 case "back":
                     Back();
                     break;
+                case "refresh":
+                    Refresh();
+                    break;
                 case "answer":
                     Answer(rest);
                     break;
@@ -209,7 +212,7 @@ namespace Host
                     }
                     else
                     {
-                        Console.WriteLine("[host] unknown command " + verb + "; commands: screen, tap N|text, longpress N|text, type N text, pick N item, back, answer text, sleep, resume, wait seconds, quit"
+                        Console.WriteLine("[host] unknown command " + verb + "; commands: screen, tap N|text, longpress N|text, type N text, pick N item, back, refresh, answer text, sleep, resume, wait seconds, quit"
                             + string.Concat(Commands.Keys.Select(k => ", " + k)));
                     }
                     break;
@@ -604,6 +607,20 @@ namespace Host
         private static void Focus(VisualElement element) => element.SetValue(isFocusedKey, true);
 
         private static void Unfocus(VisualElement element) => element.SetValue(isFocusedKey, false);
+
+        /// <summary>Pulls the list on the screen down as a finger does: it starts refreshing, which
+        /// runs its refresh command.</summary>
+        private void Refresh()
+        {
+            var list = Screen.Visible(Screen.PageChain(app).Last()).OfType<ListView>().FirstOrDefault(l => l.IsPullToRefreshEnabled);
+            if (list == null)
+            {
+                Console.WriteLine("[host] no list on the screen refreshes when pulled");
+                return;
+            }
+            Console.WriteLine("[refresh] the list is pulled down");
+            ((IListViewController)list).SendRefreshing();
+        }
 
         private void Back()
         {

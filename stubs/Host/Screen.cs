@@ -304,6 +304,10 @@ namespace Host
             }
         }
 
+        /// <summary>The element, if it shows, and each of its descendants that shows.</summary>
+        public static IEnumerable<Element> Visible(Element e) =>
+            e is VisualElement ve && !ve.IsVisible ? Enumerable.Empty<Element>() : new[] { e }.Concat(Children(e).SelectMany(Visible));
+
         private static IEnumerable<Element> Children(Element e)
         {
             if (e is ContentPresenter presenter && presenter.Content != null)
