@@ -28,7 +28,7 @@ namespace Host
         {
             var phone = new Phone(() => new DrateVia.App())
             {
-                DataDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "DrateVia", "Host"),
+                DataDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "DrateVia", "Host"),
                 SeedPreference = (key, value) => Preferences.Set(key, value),
                 Overlays = () => RadPopup.OpenPopups.Select(p => p.Content).Where(c => c != null),
             };

@@ -83,6 +83,8 @@ namespace Host
                 e.SetObserved();
             };
 
+            // A phone always has its app data folder, where the app keeps its own files (its log).
+            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create);
             Directory.CreateDirectory(DataDirectory);
             HostPropertiesStore.FilePath = Path.Combine(DataDirectory, "properties.json");
             Device.PlatformServices = new HostPlatformServices(loop, DataDirectory);
