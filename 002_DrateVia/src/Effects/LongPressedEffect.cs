@@ -26,18 +26,5 @@ namespace DrateVia.Effects
         public static object GetCommandParameter(BindableObject view) => view.GetValue(CommandParameterProperty);
 
         public static void SetCommandParameter(BindableObject view, object value) => view.SetValue(CommandParameterProperty, value);
-
-        /// <summary>
-        /// What a long press on the view does.
-        /// </summary>
-        public static void RaiseLongPressed(BindableObject view)
-        {
-            var command = GetCommand(view);
-            var parameter = GetCommandParameter(view);
-            if (command?.CanExecute(parameter) ?? false)
-            {
-                command.Execute(parameter);
-            }
-        }
     }
 }
