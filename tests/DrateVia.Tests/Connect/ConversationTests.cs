@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Xml.Linq;
@@ -13,8 +12,8 @@ using static DrateVia.Tests.Connect.ConnectFixture;
 namespace DrateVia.Tests.Connect
 {
     /// <summary>
-    /// The conversation jobs through Connect's Conversations against the server stand-in, with a
-    /// customer on the server's customer side.
+    /// What the app's conversation tests do not reach or check in Connect's Conversations, against
+    /// the server stand-in with a customer on its customer side.
     /// </summary>
     [Collection("Essentials")]
     public class ConversationTests : IClassFixture<ConnectFixture>
@@ -45,29 +44,6 @@ namespace DrateVia.Tests.Connect
         }
 
         [Fact]
-        public async Task ANewSmsArrivesFromItsAlertAndIsAccepted()
-        {
-            var sms = await f.StartConversation("sms");
-            Assert.Equal(ConversationTypeCommonEnum.MTC, sms.Type);
-            Assert.StartsWith("+1555", sms.VisitorTelephone);
-            Assert.Equal("Hello, is the red car still for sale?", sms.LastMessageText);
-
-            Assert.True(await f.Conversations.AcceptConversation(sms));
-            Assert.True(await Answered(sms));
-        }
-
-        [Fact]
-        public async Task ADeniedChatLeavesTheList()
-        {
-            var chat = await f.StartConversation("chat");
-
-            f.Conversations.DenyConversation(chat);
-
-            Assert.Null(f.Find(chat.ConversationId));
-            await WaitFor(async () => (await Customer($"conversations/{chat.ConversationId}/messages")).GetProperty("agent").ValueKind == System.Text.Json.JsonValueKind.Null);
-        }
-
-        [Fact]
         public async Task OpenConversationsAreListedAndEndedOnesAmongTheOthers()
         {
             var chat = await f.StartConversation("chat");
@@ -93,33 +69,6 @@ namespace DrateVia.Tests.Connect
 
             Assert.Equal(MessageEventType.DateSeperator, transcript[0].Type);
             Assert.Contains(transcript, m => m.IsVisitorMessage && m.Text == "Hello, is the red car still for sale?");
-        }
-
-        [Fact]
-        public async Task ASentChatMessageReachesTheCustomerAndIsMarkedSentOnItsReceipt()
-        {
-            var chat = await f.StartConversation("chat");
-            await f.Conversations.AcceptConversation(chat);
-
-            Assert.True(await f.Conversations.SendMessage("It is, would you like a test drive?", chat));
-            var sent = f.Conversations.Messages.Last(m => m.ConversationId == chat.ConversationId);
-
-            await WaitFor(() => sent.SentMessageStatus == SentMessageStatusType.Sent, "the receipt");
-            Assert.Contains("It is, would you like a test drive?", await CustomerSees(chat));
-        }
-
-        [Fact]
-        public async Task AChatMessageTheServerRefusesIsMarkedFailed()
-        {
-            var chat = await f.StartConversation("chat");
-            await f.Conversations.AcceptConversation(chat);
-            await Customer($"conversations/{chat.ConversationId}/end", new { });
-            await WaitFor(() => chat.Status == ConversationStatus.Terminated);
-
-            await f.Conversations.SendMessage("Are you still there?", chat);
-            var sent = f.Conversations.Messages.Last(m => m.ConversationId == chat.ConversationId);
-
-            await WaitFor(() => sent.SentMessageStatus == SentMessageStatusType.Failed, "the refusal");
         }
 
         [Fact]
@@ -162,18 +111,6 @@ namespace DrateVia.Tests.Connect
         }
 
         [Fact]
-        public async Task EndingAChatEndsItForTheCustomer()
-        {
-            var chat = await f.StartConversation("chat");
-            await f.Conversations.AcceptConversation(chat);
-
-            f.Conversations.EndConversation(chat);
-
-            Assert.Equal(ConversationStatus.Terminated, chat.Status);
-            await WaitFor(async () => (await Customer($"conversations/{chat.ConversationId}/messages")).GetProperty("ended").GetBoolean());
-        }
-
-        [Fact]
         public async Task AChatTheCustomerEndsIsMarkedTerminatedWithANotification()
         {
             var chat = await f.StartConversation("chat");
@@ -201,71 +138,6 @@ namespace DrateVia.Tests.Connect
             Assert.True(await f.Conversations.SendMessage("We are open again tomorrow.", sms));
             Assert.False(sms.IsClosed);
             Assert.Equal(ConversationStatus.Assigned, sms.Status);
-        }
-
-        [Fact]
-        public async Task ABlacklistedCustomerCanNoLongerWrite()
-        {
-            var sms = await f.StartConversation("sms");
-
-            Assert.True(await f.Conversations.BlacklistConsumer(sms.ConversationId));
-
-            Assert.Contains("blacklisted", (await Customer($"conversations/{sms.ConversationId}/messages", new { text = "Hello?" })).GetProperty("error").GetString());
-        }
-
-        [Fact]
-        public async Task TheConsumerProfileReadsBackWhatWasSet()
-        {
-            var sms = await f.StartConversation("sms");
-            var profile = await f.Conversations.GetConsumerProfile(sms.ConversationId);
-            Assert.Equal("Dana", profile.FirstName);
-
-            profile.VisitNotes = "Wants a test drive on Friday.";
-            Assert.True(await f.Conversations.SetConsumerProfile(sms.ConversationId, profile));
-
-            Assert.Equal("Wants a test drive on Friday.", (await f.Conversations.GetConsumerProfile(sms.ConversationId)).VisitNotes);
-        }
-
-        [Fact]
-        public async Task ShortcutsOfTheAgentTheMerchantAndTheIndustry()
-        {
-            Assert.Equal(new[] { "Greetings", "Closing" }, (await f.Conversations.GetAgentShortcuts(DateTime.MinValue)).Select(s => s.Category));
-            Assert.Equal(new[] { "Closing" }, (await f.Conversations.GetAgentShortcuts(new DateTime(2026, 3, 1))).Select(s => s.Category));
-            Assert.Equal("Northwind Motors", (await f.Conversations.GetMerchantShortcuts(501)).Category);
-            Assert.Equal(new[] { "Sales", "Service" }, (await f.Conversations.GetIndustryShortcuts()).Select(s => s.Category));
-        }
-
-        [Fact]
-        public async Task TheAgentManagerRedirectsToThisDomainsOwn()
-        {
-            Assert.Equal(AgentManager, await f.Conversations.GetAgentManager("agentmanager@elsewhere.example/v9"));
-        }
-
-        [Fact]
-        public async Task TransferListsNameTheOtherAgentsAndTheDepartments()
-        {
-            var chat = await f.StartConversation("chat");
-
-            var agents = await f.Conversations.GetTransferAgents(chat, AgentManager);
-            var departments = await f.Conversations.GetTransferDepartments(chat, AgentManager);
-
-            Assert.Equal(chat.ConversationId, agents.VisitId);
-            Assert.Equal(new[] { "Bob Baker", "Carol Chen" }, agents.TransferAgents.Select(a => a.Name));
-            Assert.Equal(new[] { "Sales", "Service" }, departments.TransferDepartments.Select(d => d.Name));
-        }
-
-        [Fact]
-        public async Task OnlineAgentsNameAnotherAgentAndAForwardHandsTheChatToHim()
-        {
-            using var bob = await SignInBob();
-            var chat = await f.StartConversation("chat");
-            await f.Conversations.AcceptConversation(chat);
-
-            var online = (await f.Conversations.GetOnlineAgents(chat)).OnlineAgents.Single();
-            Assert.Equal("Bob Baker", online.Name);
-            f.Conversations.ForwardConversation(chat, online.ImId);
-
-            await WaitFor(async () => (await Customer($"conversations/{chat.ConversationId}/messages")).GetProperty("agent").GetString() == "bob");
         }
 
         [Fact]
@@ -297,27 +169,6 @@ namespace DrateVia.Tests.Connect
             Assert.Equal(IqType.Result, ping.Type);
             Assert.Contains("XMPP.Unknown Iq Received", f.DebugEvents);
             await f.StartConversation("chat");
-        }
-
-        [Fact]
-        public async Task ReflectedPresenceReachesTheServer()
-        {
-            f.Conversations.SendReflectPresence(AgentManager, "1.0", "device-1", 60, true);
-
-            await WaitFor(async () => (await Customer("agents")).EnumerateArray().Single(a => a.GetProperty("userName").GetString() == "alice")
-                .GetProperty("reflectedPresence").GetProperty("Status").GetString() == "Online");
-        }
-
-        [Fact]
-        public async Task StartingATextConversationReachesTheCustomer()
-        {
-            Assert.True(await f.Conversations.StartTextConversation(new StartTextConversationRequestModel
-            {
-                MerchantId = 501,
-                MobileNumber = "+15550100888",
-                CustomerFirstName = "Eli",
-                Text = "Your car is ready for pickup."
-            }));
         }
     }
 }
