@@ -11,8 +11,9 @@ using Environment = ZALLEVEX.Platforms.Common.Models.Environment;
 namespace DrateVia.Tests.LiveEngage
 {
     /// <summary>
-    /// The in-app support chat through APIs.ServerChat.API against the server stand-in, with a
-    /// support agent on the other end.
+    /// What the app's support chat test does not reach in APIs.ServerChat.API, against the server
+    /// stand-in with a support agent on the other end: the pre-chat survey, typing, ending a chat,
+    /// no agent, a chat the agent ends, a failed poll.
     /// </summary>
     [Collection("Essentials")]
     public class ServerChatTests : IClassFixture<LiveEngageFixture>
@@ -39,37 +40,6 @@ namespace DrateVia.Tests.LiveEngage
         }
 
         [Fact]
-        public async Task RequestedChatIsChattingWithTheSupportAgent()
-        {
-            await SupportOn();
-            var chat = f.NewChat();
-            chat.SetVisitorInfo(new ServerChatVisitorModel { VisitorName = "Dana" });
-            await chat.RequestChat();
-
-            Assert.True(chat.IsInChat);
-            await WaitFor(() => chat.ChatState == State.chatting, "chatting");
-            await WaitFor(() => f.HasReceived("You are now chatting with Sam Support."), "the greeting");
-            Assert.Equal("sam", (await LastChat()).GetProperty("agent").GetString());
-            await chat.EndChat();
-        }
-
-        [Fact]
-        public async Task SendTextOpensAChatWhenNoneIsOpenAndReachesTheSupportAgent()
-        {
-            await SupportOn();
-            var chat = f.NewChat();
-            chat.SetVisitorInfo(new ServerChatVisitorModel { VisitorName = "Dana" });
-            Assert.False(await chat.SendText("not yet", false));
-
-            Assert.True(await chat.SendText("My push notifications stopped"));
-
-            Assert.True(chat.IsInChat);
-            Assert.Equal(new[] { "My push notifications stopped" }, Lines(await LastChat(), "visitor"));
-            await WaitFor(() => f.Received.Any(m => m.Source == MessageSource.Visitor && m.Text == "My push notifications stopped"), "the visitor's own line");
-            await chat.EndChat();
-        }
-
-        [Fact]
         public async Task SupportAgentsTypingAndLinesReachTheSubscriber()
         {
             await SupportOn();
@@ -92,20 +62,6 @@ namespace DrateVia.Tests.LiveEngage
             await WaitFor(() => !chat.AgentIsTyping, "the agent no longer typing");
             Assert.Equal(2, typingChanges);
             await chat.EndChat();
-        }
-
-        [Fact]
-        public async Task MarkAllEventsAsReadMarksEveryEvent()
-        {
-            await SupportOn(false);
-            var chat = f.NewChat();
-            chat.SetVisitorInfo(new ServerChatVisitorModel { VisitorName = "Dana" });
-            await chat.RequestChat();
-            Assert.Contains(chat.ChatEvents, e => !e.IsRead);
-
-            chat.MarkAllEventsAsRead();
-
-            Assert.All(chat.ChatEvents, e => Assert.True(e.IsRead));
         }
 
         [Fact]
