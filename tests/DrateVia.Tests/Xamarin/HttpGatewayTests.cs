@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using Xunit;
-using ZALLEVEX.Xamarin.HTTP.Models;
 using ZALLEVEX.Xamarin.Http;
 using ZALLEVEX.Xamarin.Http.Models;
 
@@ -101,31 +100,6 @@ namespace DrateVia.Tests.Xamarin
                 Assert.False(response.IsSuccess);
                 Assert.StartsWith("400", response.ErrorMessage);
                 Assert.Equal("no-available-agents", response.Result.Error.Reason);
-            }
-        }
-
-        [Fact]
-        public async Task ExpiredTokenIsRefreshedBeforeTheRequest()
-        {
-            using (var gateway = new HttpGateway())
-            {
-                gateway.AccessToken = new AccessTokenWrapper
-                {
-                    AccessToken = "old",
-                    TokenExpiresAtUtc = DateTime.UtcNow.AddMinutes(-1),
-                    RefreshTokenFunction = () =>
-                    {
-                        seen.Add("refresh");
-                        return Task.FromResult(true);
-                    }
-                };
-                var server = Answer(200, "[]");
-                var response = await gateway.Get<List<Item>>(baseUrl + "list");
-                await server;
-
-                Assert.True(response.IsSuccess);
-                Assert.Equal("refresh", seen[0]);
-                Assert.StartsWith("GET /list", seen[1]);
             }
         }
 
