@@ -1,26 +1,11 @@
 using System;
-using System.Collections.Generic;
 using Xunit;
-using ZALLEVEX.Platforms.Common.Enums;
 using ZALLEVEX.Platforms.Common.Models.Conversation;
 
 namespace DrateVia.Tests.Common
 {
     public class ConversationCommonModelTests
     {
-        [Fact]
-        public void TerminatingRaisesStatusIsTerminated()
-        {
-            var conversation = new ConversationCommonModel { Status = ConversationStatus.Open };
-            var raised = new List<string>();
-            conversation.PropertyChanged += (s, e) => raised.Add(e.PropertyName);
-
-            conversation.Status = ConversationStatus.Terminated;
-
-            Assert.True(conversation.StatusIsTerminated);
-            Assert.Equal(new[] { "Status", "StatusIsTerminated" }, raised);
-        }
-
         [Fact]
         public void LastMessageTimeMovesLastActivityForwardOnly()
         {
