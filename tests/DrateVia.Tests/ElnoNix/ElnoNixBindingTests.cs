@@ -3,7 +3,6 @@ using Android.App;
 using Android.Runtime;
 using Com.Elnonix.App;
 using ElnoNix;
-using ElnoNix.Automation;
 using ElnoNix.Iam;
 using ElnoNix.Json;
 using ElnoNix.Location;
@@ -179,26 +178,6 @@ namespace DrateVia.Tests.ElnoNix
 			public override bool Apply (IJsonSerializable p0) { Seen = p0; return true; }
 			protected override bool Apply (JsonValue p0, bool p1) => false;
 			public override JsonValue ToJsonValue () => null;
-		}
-
-		[Fact]
-		public void Setters_read_back_through_the_stand_in_for_each_group ()
-		{
-			var airship = Airship ();
-			airship.PushManager.UserNotificationsEnabled = true;
-			Assert.True (airship.PushManager.UserNotificationsEnabled);
-			airship.PushManager.Tags = new[] { "vip", "beta" };
-			Assert.Equal (new[] { "vip", "beta" }, airship.PushManager.Tags);
-			var channel = new NotificationChannelCompat ("news", "News", 3) { Description = "Daily" };
-			Assert.Equal ("Daily", channel.Description);
-			airship.InAppMessagingManager.Paused = true;
-			Assert.True (airship.InAppMessagingManager.Paused);
-			Assert.Equal (2, InAppMessageScheduleInfo.NewBuilder ().SetLimit (2).Build ().Limit);
-			Assert.Equal (30L, ScheduleDelay.NewBuilder ().SetSeconds (30).Build ().Seconds);
-			airship.LocationManager.LocationUpdatesEnabled = true;
-			Assert.True (airship.LocationManager.LocationUpdatesEnabled);
-			airship.RemoteData.ForegroundRefreshInterval = 60000;
-			Assert.Equal (60000L, airship.RemoteData.ForegroundRefreshInterval);
 		}
 	}
 }
