@@ -28,6 +28,7 @@ namespace Host
         private readonly List<object> dialogs = new List<object>();
         private List<Page> shownChain = new List<Page>();
         private List<View> shownOverlays = new List<View>();
+        private readonly HashSet<NavigationPage> hookedNavigation = new HashSet<NavigationPage>();
         private Application app;
 
         public Phone(Func<Application> createApp)
@@ -237,6 +238,12 @@ namespace Host
                 if (!page.IsPlatformEnabled)
                 {
                     page.IsPlatformEnabled = true;
+                }
+                // As a renderer shows a pushed page while the push is under way, it appears before
+                // PushAsync returns.
+                if (page is NavigationPage navigation && hookedNavigation.Add(navigation))
+                {
+                    ((INavigationPageController)navigation).PushRequested += (s, e) => CheckScreen();
                 }
             }
             var overlays = Overlays?.Invoke().ToList() ?? new List<View>();

@@ -11,8 +11,8 @@ using Xamarin.Forms;
 namespace DrateVia.ViewModels
 {
     /// <summary>
-    /// Base of every view model: bindable properties, the page lifecycle (ViewModelInit before the
-    /// page is shown, ViewAppearingAsync/ViewDisappearing from BasePage), navigation from a view
+    /// Base of every view model: bindable properties, the page lifecycle (ViewModelInit once the
+    /// page is pushed, ViewAppearingAsync/ViewDisappearing from BasePage), navigation from a view
     /// model to its page by name (FooViewModel opens DrateVia.Views.FooPage), and alerts, action
     /// sheets, prompts and banners shown on the current page.
     /// </summary>
@@ -47,7 +47,7 @@ namespace DrateVia.ViewModels
         #region Lifecycle
 
         /// <summary>
-        /// Runs with the navigation parameter before the page is pushed.
+        /// Runs with the navigation parameter once the page is pushed.
         /// </summary>
         public virtual Task ViewModelInit(object parameters)
         {
@@ -98,8 +98,8 @@ namespace DrateVia.ViewModels
                 viewModel = (BaseViewModel)Activator.CreateInstance(viewModelType);
                 page.BindingContext = viewModel;
             }
-            await viewModel.ViewModelInit(parameters);
             await Navigation.PushAsync(page);
+            await viewModel.ViewModelInit(parameters);
         }
 
         public Task NavigateBack()

@@ -148,9 +148,6 @@ namespace DrateVia.ViewModels
 			{
 				// Re-attaches the handler that ViewDisappearing detaches, so status changes are
 				// observed again when the page returns to view.
-				// The first appearance follows ViewModelInit, which attached and subscribed already:
-				// detaching first keeps this instance from getting each event twice.
-				conversation.PropertyChanged -= OnConversationPropertyChanged;
 				conversation.PropertyChanged += OnConversationPropertyChanged;
 
                 // Runs off the UI thread so the appearing transition is not held up by the
@@ -175,7 +172,6 @@ namespace DrateVia.ViewModels
 
                     this.conversationsAPI.MarkMessagesRead(this.conversation.ConversationId);
 
-                    this.conversationsAPI.UnsubscribeFromMessages(this);
                     this.conversationsAPI.SubscribeToMessages(this, this.conversation.ConversationId);
                 });
 			}

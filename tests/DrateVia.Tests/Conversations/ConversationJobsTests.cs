@@ -6,7 +6,6 @@ using DrateVia.Components;
 using DrateVia.Handlers;
 using DrateVia.ViewModels;
 using DrateVia.Views;
-using Matrix.Extensions.Client.Presence;
 using Plugin.LocalNotification;
 using Plugin.Media;
 using Telerik.XamarinForms.Primitives;
@@ -199,7 +198,7 @@ namespace DrateVia.Tests.Conversations
             var conversation = await f.Accept(list, sms);
             f.Answers.Enqueue("View Consumer Info");
             var info = await f.Open<ConsumerInfoViewModel>(conversation.ActionMenuTappedCommand);
-            Assert.Equal("Dana", info.FirstName);
+            await WaitFor(() => info.FirstName == "Dana");
             info.Email = "dana@customer.example";
             // Picked as a user picks, in the page's own picker.
             Descendants(f.CurrentPage).OfType<Picker>().First(p => p.Items.Contains("FORD")).SelectedItem = "FORD";
@@ -207,6 +206,7 @@ namespace DrateVia.Tests.Conversations
             await WaitFor(() => !info.IsBusy && BannerShows("Consumer information successfully updated."));
 
             var again = await f.Open<ConsumerInfoViewModel>(conversation.VisitorNameTappedCommand);
+            await WaitFor(() => again.FirstName == "Dana");
             Assert.Equal("dana@customer.example", again.Email);
             Assert.Equal("FORD", again.VoIMake);
             // The contact preference the server keeps (Phone) shows in its picker.
@@ -226,8 +226,8 @@ namespace DrateVia.Tests.Conversations
                     var conversation = await f.Accept(list, sms);
                     f.Answers.Enqueue("Transfer");
                     var transfer = await f.Open<TransferConversationViewModel>(conversation.ActionMenuTappedCommand);
+                    await WaitFor(() => transfer.TransferDepartments.Any(d => d.Name == "Service"));
                     Assert.Contains(transfer.TransferAgents, a => a.Name == "Carol Chen");
-                    Assert.Contains(transfer.TransferDepartments, d => d.Name == "Service");
                     pick(transfer);
                     await WaitFor(async () => (await Summary(sms)).GetProperty("agent").GetString() == target);
                     // The server ends it on bob's list; the list drops it before bob goes back to it.
@@ -252,6 +252,7 @@ namespace DrateVia.Tests.Conversations
                 var conversation = await f.Accept(list, chat);
                 f.Answers.Enqueue("Forward");
                 var forward = await f.Open<ForwardConversationViewModel>(conversation.ActionMenuTappedCommand);
+                await WaitFor(() => forward.OnlineAgents.Any(a => a.Name.StartsWith("Carol")));
                 forward.AgentTappedCommand.Execute(forward.OnlineAgents.First(a => a.Name.StartsWith("Carol")).ImId);
                 await WaitFor(async () => (await Summary(chat)).GetProperty("agent").GetString() == "carol");
             }
@@ -433,19 +434,5 @@ namespace DrateVia.Tests.Conversations
 
         private static bool BannerShows(string text) =>
             RadPopup.OpenPopups.Any(p => p.IsOpen && p.Content != null && new[] { (Element)p.Content }.Concat(Descendants(p.Content)).OfType<Label>().Any(l => l.Text == text));
-
-        /// <summary>Another agent signed in and available with an XMPP client of her own.</summary>
-        private static async Task<Matrix.XmppClient> SignIn(string name)
-        {
-            var client = new Matrix.XmppClient((pipeline, session) => { })
-            {
-                Username = name, Password = name + "-jabber", XmppDomain = "localhost", Port = 5224, Resource = "desk",
-                TlsHandlerProvider = new ZALLEVEX.Platforms.Connect.Xmpp.Handlers.MatrixTlsHandler()
-            };
-            await client.ConnectAsync();
-            await client.SendPresenceAsync(Matrix.Xmpp.Show.None);
-            await WaitFor(async () => (await Customer("agents")).EnumerateArray().Any(a => a.GetProperty("userName").GetString() == name && a.GetProperty("presence").GetString() == "available"));
-            return client;
-        }
     }
 }

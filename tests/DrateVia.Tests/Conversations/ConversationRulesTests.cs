@@ -75,21 +75,30 @@ namespace DrateVia.Tests.Conversations
             {
                 f.Answers.Enqueue("Transfer");
                 var transfer = await f.Open<TransferConversationViewModel>(conversation.ActionMenuTappedCommand);
+                await WaitFor(() => transfer.TransferDepartments.Any(d => d.Name == "Sales"));
                 Assert.Empty(transfer.TransferAgents);
-                Assert.Contains(transfer.TransferDepartments, d => d.Name == "Sales");
             }
             finally
             {
                 model.SupportsAgentTransfer = true;
             }
 
-            // Nobody else of Contoso Cars is online: the forward list is empty.
-            list = await f.List();
-            var chat = await f.Start(list, "chat", merchantId: 502);
-            var chatPage = await f.Accept(list, chat);
-            f.Answers.Enqueue("Forward");
-            var forward = await f.Open<ForwardConversationViewModel>(chatPage.ActionMenuTappedCommand);
-            Assert.DoesNotContain(forward.OnlineAgents, a => a.Name.StartsWith("Carol"));
+            // Of Contoso Cars, alice is online and carol is not: the forward list names alice alone.
+            var alice = await SignIn("alice");
+            try
+            {
+                list = await f.List();
+                var chat = await f.Start(list, "chat", merchantId: 502);
+                var chatPage = await f.Accept(list, chat);
+                f.Answers.Enqueue("Forward");
+                var forward = await f.Open<ForwardConversationViewModel>(chatPage.ActionMenuTappedCommand);
+                await WaitFor(() => forward.OnlineAgents.Any(a => a.Name.StartsWith("Alice")));
+                Assert.DoesNotContain(forward.OnlineAgents, a => a.Name.StartsWith("Carol"));
+            }
+            finally
+            {
+                await alice.DisconnectAsync();
+            }
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Net.Http;
 using System.Net.Http.Json;
 using System.Text.Json;
 using System.Threading.Tasks;
+using Matrix.Extensions.Client.Presence;
 using DrateVia.Stubs.Server;
 using DrateVia.Tests.LiveEngage;
 using DrateVia.ViewModels;
@@ -95,14 +96,22 @@ namespace DrateVia.Tests.Conversations
             }
         }
 
-        /// <summary>Runs a command and waits for the page it opens, which then appears over the last one.</summary>
+        /// <summary>Runs a command and waits for the page it opens, which appears over the last one as it
+        /// is pushed, as a renderer shows it (before its view model's ViewModelInit runs).</summary>
         public async Task<TViewModel> Open<TViewModel>(System.Windows.Input.ICommand command, object parameter = null) where TViewModel : BaseViewModel
         {
             var before = CurrentPage;
+            var navigation = (INavigationPageController)App.MainPage;
+            EventHandler<NavigationRequestedEventArgs> appear = null;
+            appear = (s, e) =>
+            {
+                navigation.PushRequested -= appear;
+                before.SendDisappearing();
+                e.Page.SendAppearing();
+            };
+            navigation.PushRequested += appear;
             command.Execute(parameter);
             await WaitFor(() => CurrentPage != before && CurrentPage.BindingContext is TViewModel);
-            before.SendDisappearing();
-            CurrentPage.SendAppearing();
             return (TViewModel)CurrentPage.BindingContext;
         }
 
@@ -124,9 +133,14 @@ namespace DrateVia.Tests.Conversations
             return visitId;
         }
 
-        /// <summary>Accepts a queued conversation from the list; returns the conversation page's view model.</summary>
-        public Task<ConversationViewModel> Accept(MainViewModel list, int visitId) =>
-            Open<ConversationViewModel>(list.AcceptConversationTappedCommand, visitId);
+        /// <summary>Accepts a queued conversation from the list; returns the conversation page's view model
+        /// once its ViewModelInit has shown the transcript.</summary>
+        public async Task<ConversationViewModel> Accept(MainViewModel list, int visitId)
+        {
+            var conversation = await Open<ConversationViewModel>(list.AcceptConversationTappedCommand, visitId);
+            await WaitFor(() => conversation.MessagesEvents.Count > 0);
+            return conversation;
+        }
 
         /// <summary>A customer-side call (POST with a body, else GET) to the server stand-in; returns its JSON answer.</summary>
         public static async Task<JsonElement> Customer(string path, object body = null)
@@ -140,6 +154,20 @@ namespace DrateVia.Tests.Conversations
             (await Customer("conversations")).EnumerateArray().First(c => c.GetProperty("visitId").GetInt32() == visitId);
 
         public static async Task<JsonElement> Get(string path) => JsonDocument.Parse(await http.GetStringAsync(path)).RootElement;
+
+        /// <summary>Another agent signed in and available with an XMPP client of her own.</summary>
+        public static async Task<Matrix.XmppClient> SignIn(string name)
+        {
+            var client = new Matrix.XmppClient((pipeline, session) => { })
+            {
+                Username = name, Password = name + "-jabber", XmppDomain = "localhost", Port = 5224, Resource = "desk",
+                TlsHandlerProvider = new ZALLEVEX.Platforms.Connect.Xmpp.Handlers.MatrixTlsHandler()
+            };
+            await client.ConnectAsync();
+            await client.SendPresenceAsync(Matrix.Xmpp.Show.None);
+            await WaitFor(async () => (await Customer("agents")).EnumerateArray().Any(a => a.GetProperty("userName").GetString() == name && a.GetProperty("presence").GetString() == "available"));
+            return client;
+        }
 
         public static async Task WaitFor(Func<bool> condition, int seconds = 10)
         {
