@@ -208,6 +208,9 @@ namespace DrateVia.Stubs.Server
                 if (body == null) return Results.Json(new { Message = "A consumer profile is required." }, statusCode: 400);
                 lock (state.Sync)
                 {
+                    // The app posts back only what its page edits: what the page is offered stays as stored.
+                    var stored = (conversation.ConsumerProfile ?? DefaultProfile(conversation)) as JsonObject;
+                    foreach (var name in new[] { "ShouldShowPostalCode", "DispositionOptions" }) body[name] = Json.Get(stored, name)?.DeepClone();
                     conversation.ConsumerProfile = body;
                     conversation.CustomerFirstName = Json.Str(body, "FirstName") ?? conversation.CustomerFirstName;
                     conversation.CustomerLastName = Json.Str(body, "LastName") ?? conversation.CustomerLastName;
