@@ -86,7 +86,8 @@ namespace DrateVia.Stubs.Server
                 lock (state.Sync)
                 {
                     return Results.Json(state.Conversations.Values
-                        .Where(c => c.Kind != ConversationKind.Chat && !c.Ended && c.Agent == agent)
+                        // A paused conversation is closed on the app until the customer writes again.
+                        .Where(c => c.Kind != ConversationKind.Chat && !c.Ended && !c.Paused && c.Agent == agent)
                         .Where(c => c.Answered || includeUnassigned == true)
                         .Where(c => LastTime(c) >= since)
                         .Select(c => StatelessModel(c)).ToList());
