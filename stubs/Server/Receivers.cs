@@ -14,12 +14,11 @@ namespace DrateVia.Stubs.Server
         {
             // Slack incoming webhook: https://hooks.slack.com/services/... -> /services/...
             app.MapPost("/services/{**path}", (HttpRequest request) => Slack(state, request));
-            app.MapPost("/slack/{**path}", (HttpRequest request) => Slack(state, request));
 
             // Google Analytics measurement protocol: /collect (one hit) and /batch (one hit per line).
-            foreach (var path in new[] { "/collect", "/batch", "/google-analytics/collect", "/google-analytics/batch" })
+            foreach (var path in new[] { "/collect", "/batch" })
             {
-                app.MapMethods(path, new[] { "GET", "POST" }, (HttpRequest request) => Analytics(state, request));
+                app.MapPost(path, (HttpRequest request) => Analytics(state, request));
             }
 
             app.MapGet("/received", () =>
@@ -65,7 +64,7 @@ namespace DrateVia.Stubs.Server
 
         private static async Task<IResult> Analytics(ServerState state, HttpRequest request)
         {
-            var text = request.Method == "GET" ? request.QueryString.Value?.TrimStart('?') : await ReadText(request);
+            var text = await ReadText(request);
             if (text != null && text.StartsWith("\""))
             {
                 // A body sent as a JSON string.
