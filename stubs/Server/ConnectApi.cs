@@ -150,12 +150,11 @@ namespace DrateVia.Stubs.Server
             {
                 var agent = Me(context);
                 var body = await Json.ReadObject(context.Request);
-                var merchantId = Json.Int(body, "MerchantId", "MerchantID", "Merchant");
-                var phone = Json.Str(body, "MobileNumber", "CustomerPhone", "CustomerPhoneNumber", "ConsumerPhoneNumber", "PhoneNumber", "Phone", "CustomerTelephone");
-                var message = Json.Str(body, "Message", "Text", "MessageText", "Body");
-                var name = Json.Str(body, "CustomerName", "ConsumerName", "Name");
-                var first = Json.Str(body, "CustomerFirstName", "ConsumerFirstName", "FirstName");
-                var last = Json.Str(body, "CustomerLastName", "ConsumerLastName", "LastName");
+                var merchantId = Json.Int(body, "MerchantId");
+                var phone = Json.Str(body, "MobileNumber");
+                var message = Json.Str(body, "Text");
+                var first = Json.Str(body, "CustomerFirstName");
+                var last = Json.Str(body, "CustomerLastName");
 
                 var merchant = merchantId == null ? null : state.FindMerchant(merchantId.Value);
                 if (merchant == null || !agent.Merchants.Contains(merchant.Id))
@@ -173,13 +172,6 @@ namespace DrateVia.Stubs.Server
                 if (state.BlacklistedPhones.Contains(Digits(phone)))
                 {
                     return Results.Json(new { Success = false, Message = "This customer is blacklisted." }, statusCode: 403);
-                }
-
-                if (first == null && last == null && name != null)
-                {
-                    var parts = name.Trim().Split(' ', 2);
-                    first = parts[0];
-                    last = parts.Length > 1 ? parts[1] : null;
                 }
 
                 var conversation = state.NewConversation(ConversationKind.Sms);

@@ -17,17 +17,17 @@ namespace DrateVia.Stubs.Server
             customer.MapPost("/conversations", async (HttpRequest request) =>
             {
                 var body = await Json.ReadObject(request);
-                var kind = (Json.Str(body, "type", "kind") ?? "chat").ToLowerInvariant() switch
+                var kind = (Json.Str(body, "type") ?? "chat").ToLowerInvariant() switch
                 {
                     "chat" => ConversationKind.Chat,
-                    "sms" or "mtc" or "text" => ConversationKind.Sms,
-                    "async" or "message" or "messaging" => ConversationKind.Async,
+                    "sms" => ConversationKind.Sms,
+                    "async" => ConversationKind.Async,
                     _ => ConversationKind.Unknown
                 };
                 if (kind == ConversationKind.Unknown) return Problem(400, "type must be chat, sms or async.");
 
-                var text = Json.Str(body, "text", "message");
-                var phone = Json.Str(body, "phone", "customerPhone");
+                var text = Json.Str(body, "text");
+                var phone = Json.Str(body, "phone");
                 var merchantId = Json.Int(body, "merchantId");
                 var merchant = merchantId == null ? null : state.FindMerchant(merchantId.Value);
                 if (merchantId != null && merchant == null) return Problem(404, $"No merchant {merchantId}.");
@@ -66,17 +66,10 @@ namespace DrateVia.Stubs.Server
                 }
 
                 var conversation = state.NewConversation(kind);
-                var name = Json.Str(body, "name", "customerName");
-                var first = Json.Str(body, "firstName");
-                var last = Json.Str(body, "lastName");
-                if (first == null && last == null)
-                {
-                    var parts = (name ?? $"Customer {conversation.CustomerId}").Trim().Split(' ', 2);
-                    first = parts[0];
-                    last = parts.Length > 1 ? parts[1] : null;
-                }
-                conversation.CustomerFirstName = first;
-                conversation.CustomerLastName = last;
+                var name = Json.Str(body, "name");
+                var parts = (name ?? $"Customer {conversation.CustomerId}").Trim().Split(' ', 2);
+                conversation.CustomerFirstName = parts[0];
+                conversation.CustomerLastName = parts.Length > 1 ? parts[1] : null;
                 conversation.CustomerPhone = phone;
                 conversation.CustomerEmail = Json.Str(body, "email");
                 conversation.CustomerCity = Json.Str(body, "city");
@@ -105,8 +98,8 @@ namespace DrateVia.Stubs.Server
                 if (conversation.Ended) return Problem(409, $"Conversation {id} has ended ({conversation.EndedBy}).");
                 if (state.BlacklistedCustomers.Contains(conversation.CustomerId)) return Problem(403, "This customer is blacklisted.");
                 var body = await Json.ReadObject(request);
-                var text = Json.Str(body, "text", "message");
-                var chatState = Json.Str(body, "state", "chatState");
+                var text = Json.Str(body, "text");
+                var chatState = Json.Str(body, "state");
                 if (string.IsNullOrEmpty(text) && string.IsNullOrEmpty(chatState)) return Problem(400, "Send text, or a state (composing, paused, active).");
 
                 if (string.IsNullOrEmpty(text))

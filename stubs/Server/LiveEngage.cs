@@ -297,7 +297,7 @@ namespace DrateVia.Stubs.Server
             support.MapPost("/messages", async (HttpRequest request) =>
             {
                 var body = await Json.ReadObject(request);
-                var text = Json.Str(body, "text", "message");
+                var text = Json.Str(body, "text");
                 if (string.IsNullOrEmpty(text)) return Customer.Problem(400, "text is required.");
                 lock (le.Sync)
                 {
