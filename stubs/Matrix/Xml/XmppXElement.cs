@@ -6,6 +6,8 @@ namespace Matrix.Xml
 {
     public class XmppXElement : XElement
     {
+        private readonly object typing = new object();
+
         public XmppXElement(XElement other) : base(other)
         {
         }
@@ -17,17 +19,23 @@ namespace Matrix.Xml
         /// <summary>The first child element, or null.</summary>
         public XElement FirstElement => Elements().FirstOrDefault();
 
-        /// <summary>The child as a typed element, replacing it in place so that later reads see the same object.</summary>
-        protected T GetTyped<T>(XElement child, System.Func<XElement, T> wrap) where T : XmppXElement
+        /// <summary>The child as a typed element, replacing it in place so that later reads see the same object.
+        /// The connection's thread and a SendIqAsync caller may read one reply at once, so the child is
+        /// found and replaced under a lock.</summary>
+        protected T GetTyped<T>(System.Func<XElement> find, System.Func<XElement, T> wrap) where T : XmppXElement
         {
-            if (child == null || child is T typed)
+            lock (typing)
             {
-                return (T)child;
-            }
+                var child = find();
+                if (child == null || child is T typed)
+                {
+                    return (T)child;
+                }
 
-            var replacement = wrap(child);
-            child.ReplaceWith(replacement);
-            return replacement;
+                var replacement = wrap(child);
+                child.ReplaceWith(replacement);
+                return replacement;
+            }
         }
 
         /// <summary>The text of the child element in this element's namespace, or null.</summary>

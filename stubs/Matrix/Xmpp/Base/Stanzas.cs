@@ -66,7 +66,7 @@ namespace Matrix.Xmpp.Base
         /// <summary>The iq's payload: its first child element (RFC 6120 8.2.3), or null.</summary>
         public XmppXElement Query
         {
-            get => GetTyped(FirstElement, e => new XmppXElement(e));
+            get => GetTyped(() => FirstElement, e => new XmppXElement(e));
             set
             {
                 FirstElement?.Remove();
@@ -138,7 +138,7 @@ namespace Matrix.Xmpp.Base
         }
 
         /// <summary>The error child of a type="error" message, or null.</summary>
-        public Error Error => GetTyped(Element(Name.Namespace + "error"), e => new Error(e));
+        public Error Error => GetTyped(() => Element(Name.Namespace + "error"), e => new Error(e));
     }
 
     public abstract class Presence : XmppXElementWithAddressAndId
