@@ -42,6 +42,8 @@ public class InteractiveNotificationEvent : global::ElnoNix.Analytics.Event
 		// The same signature string and arguments must be passed to both StartCreateInstance and
 		// FinishCreateInstance.
 		_members.InstanceMethods.FinishCreateInstance ("(Lcom/elnonix/push/NotificationInfo;Lcom/elnonix/push/NotificationActionButtonInfo;)V", this, __args);
+		GC.KeepAlive (p0);
+		GC.KeepAlive (p1);
 	}
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.analytics']/class[@name='InteractiveNotificationEvent']/method[@name='getEventData' and count(parameter)=0]"
