@@ -18,6 +18,7 @@ namespace DrateVia.Analytics.GoogleAnalytics
 	public static class GoogleAnalyticsTracker
 	{
 		static List<IPayload> payloadQueue = new List<IPayload>();
+		static readonly object queueLock = new object();
 		static HttpGateway httpGateway;
 		static bool isShuttingDown;
 		static bool queueIsProcessing;
@@ -69,7 +70,10 @@ namespace DrateVia.Analytics.GoogleAnalytics
 			{
 				Name = name
 			};
-			payloadQueue.Add(payload);
+			lock (queueLock)
+			{
+				payloadQueue.Add(payload);
+			}
 		}
 
 		public static void TrackEvent(string category, string action, string label = null, double? value = null)
@@ -81,7 +85,10 @@ namespace DrateVia.Analytics.GoogleAnalytics
 				Label = label,
 				Value = value
 			};
-			payloadQueue.Add(payload);
+			lock (queueLock)
+			{
+				payloadQueue.Add(payload);
+			}
 		}
 
 		public static void TrackException(string description)
@@ -91,7 +98,10 @@ namespace DrateVia.Analytics.GoogleAnalytics
 				Description = description,
 				IsFatal = false
 			};
-			payloadQueue.Add(payload);
+			lock (queueLock)
+			{
+				payloadQueue.Add(payload);
+			}
 		}
 
 		public static void TrackCrash(string description)
@@ -122,7 +132,11 @@ namespace DrateVia.Analytics.GoogleAnalytics
 			{
 				// Items are removed only after being serialised, so a failed Post loses that batch
 				// rather than sending it again.
-				var payloadsToProcess = payloadQueue.Take(20).ToList();
+				List<IPayload> payloadsToProcess;
+				lock (queueLock)
+				{
+					payloadsToProcess = payloadQueue.Take(20).ToList();
+				}
 				if (payloadsToProcess.Any())
 				{
 					var payloadRawStrings = new List<string>();
@@ -133,7 +147,10 @@ namespace DrateVia.Analytics.GoogleAnalytics
 
 					// once added to the raw strings list
 					// the can be removed from the queue
-					payloadQueue.RemoveAll(x => payloadsToProcess.Contains(x));
+					lock (queueLock)
+					{
+						payloadQueue.RemoveAll(x => payloadsToProcess.Contains(x));
+					}
 
 					// easer to build then sressing like this! ;p
 					var rawPayload = string.Join("\n", payloadRawStrings);
