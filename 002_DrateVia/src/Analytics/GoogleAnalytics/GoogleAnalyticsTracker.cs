@@ -114,7 +114,7 @@ namespace DrateVia.Analytics.GoogleAnalytics
 			// crashing now, so will not have a chance
 			// to collect a batch of items, so need to send
 			// immediatley
-			var rawPayload = Uri.EscapeUriString(payload.AsRawQueryString());
+			var rawPayload = payload.AsRawQueryString();
 			Task.Run(async () =>
 			{
 				await httpGateway.Post<EmptyGatewayResultResponse>(Endpoints.GoogleAnalyticsBaseUrl + "/collect", rawPayload);
@@ -142,7 +142,7 @@ namespace DrateVia.Analytics.GoogleAnalytics
 					var payloadRawStrings = new List<string>();
 					foreach (var payload in payloadsToProcess)
 					{
-						payloadRawStrings.Add(Uri.EscapeUriString(payload.AsRawQueryString()));
+						payloadRawStrings.Add(payload.AsRawQueryString());
 					}
 
 					// once added to the raw strings list

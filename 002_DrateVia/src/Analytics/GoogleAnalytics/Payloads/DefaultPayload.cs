@@ -84,15 +84,15 @@ namespace DrateVia.Analytics.GoogleAnalytics.Payloads
 
 			parts.Add("tid=" + TrackingId);
 
-			parts.Add("cid=" + ClientId);
+			parts.Add("cid=" + Uri.EscapeDataString(ClientId ?? string.Empty));
 
-			parts.Add("an=" + ApplicationName);
+			parts.Add("an=" + Uri.EscapeDataString(ApplicationName));
 
-			parts.Add("av=" + ApplicationVersion);
+			parts.Add("av=" + Uri.EscapeDataString(ApplicationVersion ?? string.Empty));
 
-			parts.Add("ua=" + UserAgent);
+			parts.Add("ua=" + Uri.EscapeDataString(UserAgent ?? string.Empty));
 
-			parts.Add("ul=" + UserLanguage);
+			parts.Add("ul=" + Uri.EscapeDataString(UserLanguage));
 
 			// This indicates the local time of the event, represented in milliseconds
 			// between sending the event to Google Analytics and the local time of the
@@ -107,13 +107,12 @@ namespace DrateVia.Analytics.GoogleAnalytics.Payloads
 				// is intended as an arbitrary opaque string such as an alphanumeric
 				// database key.
 				// https://support.google.com/analytics/answer/3123666?hl=en-GB
-				parts.Add("uid=" + UserId);
+				parts.Add("uid=" + Uri.EscapeDataString(UserId));
 				// to see user id
 				// User Explorer report in Audience section of GA :(
-				parts.Add("cd1=" + UserId);
+				parts.Add("cd1=" + Uri.EscapeDataString(UserId));
 			}
-			// Values are joined unescaped; callers escape the whole string afterwards with
-			// Uri.EscapeUriString.
+			// Each value is escaped on its own, so the joined string is sent as it is.
 			return string.Join("&", parts);
 		}
 

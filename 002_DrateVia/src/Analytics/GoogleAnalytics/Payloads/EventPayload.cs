@@ -1,6 +1,7 @@
 using DrateVia.Analytics.GoogleAnalytics.Interfaces;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace DrateVia.Analytics.GoogleAnalytics.Payloads
 {
@@ -45,20 +46,19 @@ namespace DrateVia.Analytics.GoogleAnalytics.Payloads
 
 			parts.Add("t=event");
 
-			parts.Add("ec=" + Category);
+			parts.Add("ec=" + Uri.EscapeDataString(Category ?? string.Empty));
 
-			parts.Add("ea=" + Action);
+			parts.Add("ea=" + Uri.EscapeDataString(Action ?? string.Empty));
 
 			if (HasValue(Label))
 			{
-				parts.Add("el=" + Label);
+				parts.Add("el=" + Uri.EscapeDataString(Label));
 			}
 
 			if (HasValue(Value))
 			{
-				// The value is formatted with the current culture, and a fraction such as 2.5 is
-				// sent as it stands.
-				parts.Add($"ev={Value}");
+				// The value is rounded to an integer and formatted with the invariant culture.
+				parts.Add("ev=" + ((long)Math.Round(Value.Value)).ToString(CultureInfo.InvariantCulture));
 			}
 
 			return base.AsRawQueryString() + "&" + string.Join("&", parts);

@@ -22,7 +22,7 @@ namespace DrateVia.Analytics.GoogleAnalytics.Payloads
 			parts.Add("t=screenview");
 
 			// "cd" holds the screen name for screenview hits; the page-name constants end up here.
-			parts.Add("cd=" + Name);
+			parts.Add("cd=" + System.Uri.EscapeDataString(Name ?? string.Empty));
 
 			return base.AsRawQueryString() + "&" + string.Join("&", parts);
 		}
