@@ -17,7 +17,7 @@ namespace DrateVia.Analytics.GoogleAnalytics.Payloads
 
 			parts.Add("t=exception");
 
-			parts.Add("exd=" + Description);
+			parts.Add("exd=" + System.Uri.EscapeDataString(Description ?? string.Empty));
 
 			parts.Add("exf=" + (IsFatal ? "1" : "0"));
 
