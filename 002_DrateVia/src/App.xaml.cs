@@ -167,7 +167,11 @@ namespace DrateVia
         public void OnNewMessageReceived(MessageEventCommon message)
         {
             var currentPage = SafelyGetCurrentPageAsBasePage();
-            var currentViewModel = currentPage.BindingContext as BaseViewModel;
+            var currentViewModel = currentPage?.BindingContext as BaseViewModel;
+            if (currentPage == null || currentViewModel == null)
+            {
+                return;
+            }
 
             // The banner is skipped while the support conversation is already on screen.
             if (currentViewModel.GetType() != typeof(SupportConversationViewModel))
@@ -401,30 +405,37 @@ namespace DrateVia
 
             if (fromSplashPage)
             {
-                var isLoggedOnResult = await new UserHelper().IsLoggedOn(true);
-                // On a connection error, offline mode stays on and the timer tries again on its
-                // next tick.
-                if (!isLoggedOnResult.IsConnectionError)
+                try
                 {
-                    if (isLoggedOnResult.IsLoggedOn)
+                    var isLoggedOnResult = await new UserHelper().IsLoggedOn(true);
+                    // On a connection error, offline mode stays on and the timer tries again on its
+                    // next tick.
+                    if (!isLoggedOnResult.IsConnectionError)
                     {
-                        // Don't perform PostLogonHelper here or we'll get in a loop, just jump back in
-                        AppIsInOfflineMode = false;
-                        new PlatformHelper().SwitchPlatform(Statics.CurrentPlatform, true);
-                        await new PostLogonHelper().DoPostLogonStuff(false);
-                        Device.BeginInvokeOnMainThread(() =>
+                        if (isLoggedOnResult.IsLoggedOn)
                         {
-                            // MainPage must be replaced on the UI thread, because this code runs
-                            // on a background task.
-                            MainPage = new NavigationPage(new MainPage());
-                        });
+                            // Don't perform PostLogonHelper here or we'll get in a loop, just jump back in
+                            AppIsInOfflineMode = false;
+                            new PlatformHelper().SwitchPlatform(Statics.CurrentPlatform, true);
+                            await new PostLogonHelper().DoPostLogonStuff(false);
+                            Device.BeginInvokeOnMainThread(() =>
+                            {
+                                // MainPage must be replaced on the UI thread, because this code runs
+                                // on a background task.
+                                MainPage = new NavigationPage(new MainPage());
+                            });
+                        }
+                        else
+                        {
+                            AppIsInOfflineMode = false;
+                            // We're not logged on at this stage - seems weird, but let's continue with this flow anyway
+                            await new UserHelper().Logoff();
+                        }
                     }
-                    else
-                    {
-                        AppIsInOfflineMode = false;
-                        // We're not logged on at this stage - seems weird, but let's continue with this flow anyway
-                        await new UserHelper().Logoff();
-                    }
+                }
+                catch (Exception ex)
+                {
+                    AnalyticsTracker.TrackException(ex);
                 }
             }
             else
