@@ -66,6 +66,7 @@ namespace DrateVia.Components
             var merchantShortcuts = await conversationService.GetMerchantShortcuts(this.MerchantId);
             var industryShortcuts = await conversationService.GetIndustryShortcuts();
 
+            this.allShortcuts.Clear();
             this.AddShortcutLists(agentShortcuts);
             this.AddShortcuts(merchantShortcuts);
             this.AddShortcutLists(industryShortcuts);
