@@ -36,9 +36,14 @@ namespace DrateVia.Helpers
             using (TransferUtility s3transferUtility = new TransferUtility(client))
             {
                 publicUrl = string.Empty;
-                // The URL is built when the upload task finishes, whether it succeeded or failed.
+                // The URL is built once the upload task finishes successfully; after a failed upload
+                // it stays empty, which callers read as no photo sent.
                 await s3transferUtility.UploadAsync(fileTransferUtilityRequest).ContinueWith((x) =>
                 {
+                    if (x.Status != TaskStatus.RanToCompletion)
+                    {
+                        return;
+                    }
                     // US URLs omit the bucket segment; other regions insert it after the base URL.
                     if (Statics.CurrentRegion == ZALLEVEX.Platforms.Common.Models.RegionName.NorthAmerica)
                     {
