@@ -87,9 +87,10 @@ namespace DrateVia.ViewModels
         public override async Task ViewDisappearing()
         {
             AnalyticsTracker.DebugEvent("ConsumerInfoViewModel.ViewDisappearing - Start");
-            // The profile is saved every time the screen goes away, whether or not anything was
-            // edited. The finish event logs only after the save call returns.
-            await UpdateConsumerProfile();
+            // Once the profile has loaded, it is saved every time the screen goes away, whether or
+            // not anything was edited. The finish event logs only after the save call returns.
+            if (orginalCustomerProfile != null)
+                await UpdateConsumerProfile();
             AnalyticsTracker.DebugEvent("ConsumerInfoViewModel.ViewDisappearing - Finish");
         }
 
@@ -113,7 +114,10 @@ namespace DrateVia.ViewModels
 
             var result = await conversationsAPI.GetConsumerProfile(ConversationId);
             if (result == null)
+            {
                 AnalyticsTracker.DebugEvent("ConsumerInfoViewModel.ViewModelInit - GetConsumerProfile return null");
+                return;
+            }
 
             // Snapshot of the profile as loaded. Change tracking compares against this after
             // saving.
