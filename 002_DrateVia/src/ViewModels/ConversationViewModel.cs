@@ -335,11 +335,11 @@ namespace DrateVia.ViewModels
                 var sharedResourcesHelper = Statics.InjectorContainer.GetInstance<ISharedResourcesHelper>();
 
                 // With an empty list no date header is added. Otherwise a header is inserted when
-                // the day of the incoming message differs from the day of the item at the end of
+                // the day of the incoming message differs from the day of the item at the start of
                 // the list.
                 if (MessagesEvents.Any())
                 {
-                    if (MessagesEvents.Last().DateSent.Date != message.DateSent.Date)
+                    if (MessagesEvents.First().DateSent.Date != message.DateSent.Date)
                     {
                         // The header is stamped with the current time, not the message's date, and
                         // it is inserted before the message so the message ends up at index 0
