@@ -79,9 +79,20 @@ namespace DrateVia.ViewModels
         private async Task AgentTappedCommandExecutor(string imId)
         {
             IsBusy = true;
-            // ForwardConversation is not awaited, so the success banner and navigation happen
-            // whatever the call's outcome. The banner does not confirm delivery.
-            conversationsAPI.ForwardConversation(conversation, imId);
+            // ForwardConversation sends the request without waiting for a reply. If it throws, the
+            // error banner shows and the page stays open.
+            try
+            {
+                conversationsAPI.ForwardConversation(conversation, imId);
+            }
+            catch
+            {
+                ShowBanner(BannerType.Failure,
+                           AppResources.forwardconversationpage_title,
+                           AppResources.forwardconversationpage_error_message);
+                IsBusy = false;
+                return;
+            }
             ShowBanner(BannerType.Success,
                        AppResources.forwardconversationpage_title,
                        AppResources.forwardconversationpage_success_message);
