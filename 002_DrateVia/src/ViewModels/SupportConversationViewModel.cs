@@ -91,8 +91,14 @@ namespace DrateVia.ViewModels
             var textToSendCopy = TextToSend;
             TextToSend = string.Empty;
 
-            await serverChatAPI.SendText(textToSendCopy, true);
-            IsBusy = false;
+            try
+            {
+                await serverChatAPI.SendText(textToSendCopy, true);
+            }
+            finally
+            {
+                IsBusy = false;
+            }
         }
 
 
