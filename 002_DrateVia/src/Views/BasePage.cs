@@ -34,6 +34,7 @@ namespace DrateVia.Views
             popup = new RadPopup { IsModal = isModel };
             popup.PlacementTarget = this;
             popup.Placement = PlacementMode.Top;
+            RadPopup createdPopup = popup;
 
             string iconName;
 
@@ -132,12 +133,11 @@ namespace DrateVia.Views
                         // timer fires or other code closes it.
                         Command = new Command(() =>
                         {
-                            // Reads the popup field when the tap happens, so if another banner has
-                            // been created since, this closes that newer popup instead of the one
-                            // tapped.
-                            if (!popup.IsModal)
+                            // Closes the popup created by this call, so a tap closes only its own
+                            // banner.
+                            if (!createdPopup.IsModal)
                             {
-                                popup.IsOpen = false;
+                                createdPopup.IsOpen = false;
                             }
 
                             clickAction?.Invoke();
@@ -196,9 +196,9 @@ namespace DrateVia.Views
             {
                 Xamarin.Forms.Device.StartTimer(TimeSpan.FromSeconds(timeOutSeconds), () =>
                 {
-                    // Returning false stops the timer after one tick. The lambda reads the popup
-                    // field when it fires, so an earlier timer can close a banner shown later.
-                    popup.IsOpen = false;
+                    // Returning false stops the timer after one tick. The lambda closes the popup
+                    // created by this call, so each timer closes only its own banner.
+                    createdPopup.IsOpen = false;
                     return false;
                 });
             }
