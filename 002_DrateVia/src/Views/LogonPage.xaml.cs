@@ -23,10 +23,11 @@ namespace DrateVia.Views
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    // Starts the account entry hidden, since Connect is the default tab. Pushing
+                    // Hides the account entry unless Live Engage is the selected tab. Pushing
                     // it down by 1.25 times the page height with zero duration moves it out of
                     // view at once, with no visible slide.
-                    AccountEntry.TranslateTo(0, Height * 1.25, 0, Easing.SinOut);
+                    if (!(BindingContext is LogonViewModel vm && vm.UseLiveEngage))
+                        AccountEntry.TranslateTo(0, Height * 1.25, 0, Easing.SinOut);
                 });
                 // Returning false makes the timer fire only once.
                 return false;
