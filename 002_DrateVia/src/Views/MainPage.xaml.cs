@@ -24,7 +24,8 @@ namespace DrateVia.Views
             vm.TabChanged += MainPage_TabChanged;
 
             // This height is the full size that both animations grow to and collapse from.
-            searchBoxHeight = searchBoxAndNewConversationButton.Height;
+            if (searchBoxAndNewConversationButton.Height > 0)
+                searchBoxHeight = searchBoxAndNewConversationButton.Height;
         }
 
         protected override void OnDisappearing()
