@@ -6,6 +6,7 @@ using ZALLEVEX.Platforms.Connect.APIs.Conversation.Models;
 using ZALLEVEX.Xamarin.Http.Models;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 
 namespace ZALLEVEX.Platforms.Connect.APIs.Conversation.Connect
@@ -43,7 +44,7 @@ namespace ZALLEVEX.Platforms.Connect.APIs.Conversation.Connect
             // after, both in UTC. The dates are written as month/day/year with a 12-hour clock,
             // for example 3/05/2024 4:07:09 PM.
             var otherConverations = await GetOtherConversationList($"{CurrentSession.Endpoints.ConnectWebApi}Conversation/All" +
-                                                                   string.Format("?startDate={0:M/dd/yyyy h:mm:ss tt}&endDate={1:M/dd/yyyy h:mm:ss tt}",
+                                                                   string.Format(CultureInfo.InvariantCulture, "?startDate={0:M/dd/yyyy h:mm:ss tt}&endDate={1:M/dd/yyyy h:mm:ss tt}",
                                                                         DateTime.UtcNow.AddDays(-7),
                                                                         DateTime.UtcNow.AddDays(1)));
 
