@@ -65,9 +65,13 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
             CurrentSession.JabberResource = await settingsProvider.GetSettingSecureAsync(ApplicationSetting.JabberResource.ToString());
             CurrentSession.AccessToken = await settingsProvider.GetSettingSecureAsync(ApplicationSetting.AccessToken.ToString());
             CurrentSession.RefreshToken = await settingsProvider.GetSettingSecureAsync(ApplicationSetting.RefreshToken.ToString());
-            // Stored as whole Unix seconds. long.Parse throws if this setting is missing or not a
-            // number, and it runs before the empty-token check below.
-            CurrentSession.TokenExpiresAtUtc = DateTimeOffset.FromUnixTimeSeconds(long.Parse(await settingsProvider.GetSettingSecureAsync(ApplicationSetting.TokenExpiresAtUnixSeconds.ToString()))).UtcDateTime;
+            // Stored as whole Unix seconds. If this setting is missing or not a number, the expiry
+            // is left as the reset set it.
+            long tokenExpiresAtUnixSeconds;
+            if (long.TryParse(await settingsProvider.GetSettingSecureAsync(ApplicationSetting.TokenExpiresAtUnixSeconds.ToString()), out tokenExpiresAtUnixSeconds))
+            {
+                CurrentSession.TokenExpiresAtUtc = DateTimeOffset.FromUnixTimeSeconds(tokenExpiresAtUnixSeconds).UtcDateTime;
+            }
 
             if (string.IsNullOrEmpty(CurrentSession.AccessToken))
             {
