@@ -833,6 +833,8 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
 
                     conversation.InitialTrascriptHasBeenLoaded = true;
 
+                    conversation.UnreadMessageCount = Messages.Count(x => x.ConversationId == conversation.ConversationId && !x.IsRead && x.Source == MessageSource.Visitor);
+
                     conversation.LastMessageText = GetConversationsLastMessageText(conversation.ConversationId);
                     conversation.LastInboundMessageDateTime = GetConversationsLastInboundMessageDate(conversation.ConversationId);
                     conversation.LastMessageTime = GetConversationsLastMessageDateTime(conversation.ConversationId);
