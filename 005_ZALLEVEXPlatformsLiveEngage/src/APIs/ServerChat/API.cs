@@ -138,6 +138,7 @@ namespace ZALLEVEX.Platforms.LiveEngage.APIs.ServerChat
             if (response.IsSuccess && response.ResponseHeaders.ContainsKey("Location"))
             {
                 IsInChat = true;
+                ChatState = State.waiting;
                 var location = response.ResponseHeaders["Location"];
                 currentChatId = (location.Substring(location.LastIndexOf('/') + 1));
                 nextStatusUrl = this.Endpoint.Replace("{{accountId}}", CurrentSession.SupportMessagingAccountId).Replace("{{domain_conversationVep}}", domain) + this.statusEndPoint.Replace("{{chatId}}", currentChatId);
@@ -294,7 +295,7 @@ namespace ZALLEVEX.Platforms.LiveEngage.APIs.ServerChat
         private async Task WaitForChattingState(int numberOfAttempts = 0)
         {
             await Task.Delay(100);
-            if (ChatState == State.waiting)
+            if (ChatState == State.waiting && IsInChat)
             {
                 await WaitForChattingState(++numberOfAttempts);
             }
@@ -348,7 +349,15 @@ namespace ZALLEVEX.Platforms.LiveEngage.APIs.ServerChat
             // the guard above takes effect only once that task starts.
             Task.Run(async () =>
             {
-                await GetChatStatus();
+                try
+                {
+                    await GetChatStatus();
+                }
+                catch (Exception)
+                {
+                    App.AddAnalyticsDebugEvent("API.GetChatStatus failed", null);
+                    this.timerIsFiring = false;
+                }
             });
             return this.timerShouldContinue;
         }
