@@ -18,8 +18,12 @@ namespace ZALLEVEX.Platforms.LiveEngage.Helpers
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue,
 										JsonSerializer serializer)
 		{
-			// Any other token, such as null or a scalar, returns a bare object rather than a list,
+			// A null token yields null. Any other token, such as a scalar, returns a bare object rather than a list,
 			// which can fail when it is assigned to a List<T> property.
+			if (reader.TokenType == JsonToken.Null)
+			{
+				return null;
+			}
 			var retVal = new Object();
 			if (reader.TokenType == JsonToken.StartObject)
 			{
