@@ -90,6 +90,7 @@ namespace ElnoNix {
 				var __rm = _members.InstanceMethods.InvokeAbstractBooleanMethod (__id, this, __args);
 				return __rm;
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 	}

@@ -463,6 +463,7 @@ namespace ElnoNix
                 // call is made.
                 __args[0] = new JniArgumentValue(value == null ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
                 _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
+                global::System.GC.KeepAlive (value);
             }
         }
 
@@ -519,6 +520,7 @@ namespace ElnoNix
                 // Java.Lang.Object, or the cast throws InvalidCastException.
                 __args[0] = new JniArgumentValue(value == null ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
                 _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
+                global::System.GC.KeepAlive (value);
             }
         }
 
@@ -931,6 +933,7 @@ namespace ElnoNix
             // getComponent.
             __args[0] = new JniArgumentValue((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
             var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod(__id, this, __args);
+            global::System.GC.KeepAlive (p0);
             return global::Java.Lang.Object.GetObject<global::ElnoNix.AirshipComponent>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
         }
 
@@ -983,6 +986,8 @@ namespace ElnoNix
             }
             finally
             {
+                global::System.GC.KeepAlive (p0);
+                global::System.GC.KeepAlive (p1);
             }
         }
 
@@ -1003,6 +1008,7 @@ namespace ElnoNix
             }
             finally
             {
+                global::System.GC.KeepAlive (p0);
             }
         }
 
@@ -1021,6 +1027,7 @@ namespace ElnoNix
             }
             finally
             {
+                global::System.GC.KeepAlive (p0);
             }
         }
 
@@ -1039,6 +1046,8 @@ namespace ElnoNix
             }
             finally
             {
+                global::System.GC.KeepAlive (p0);
+                global::System.GC.KeepAlive (p1);
             }
         }
 
@@ -1060,6 +1069,9 @@ namespace ElnoNix
             }
             finally
             {
+                global::System.GC.KeepAlive (p0);
+                global::System.GC.KeepAlive (p1);
+                global::System.GC.KeepAlive (p2);
             }
         }
 
@@ -1079,6 +1091,8 @@ namespace ElnoNix
             }
             finally
             {
+                global::System.GC.KeepAlive (p0);
+                global::System.GC.KeepAlive (p1);
             }
         }
 

@@ -86,6 +86,7 @@ namespace ElnoNix.Actions {
 				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
 				return __rm;
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 	}
@@ -121,6 +122,7 @@ namespace ElnoNix.Actions {
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionResult> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 	}

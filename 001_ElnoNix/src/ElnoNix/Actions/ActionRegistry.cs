@@ -93,6 +93,7 @@ namespace ElnoNix.Actions {
 					var __rm = _members.InstanceMethods.InvokeAbstractBooleanMethod (__id, this, __args);
 					return __rm;
 				} finally {
+					global::System.GC.KeepAlive (p0);
 				}
 			}
 		}

@@ -87,6 +87,7 @@ namespace ElnoNix.Actions {
 			// A null argument is passed to Java as a zero handle.
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			// TransferLocalRef lets the wrapper take over the local reference returned by Java, so
 			// it is released with the wrapper.
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionResult> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -165,6 +166,7 @@ namespace ElnoNix.Actions {
 				var __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
+				global::System.GC.KeepAlive (p0);
 				return __rm;
 			}
 		}

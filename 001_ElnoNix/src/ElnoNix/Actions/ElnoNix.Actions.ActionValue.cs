@@ -95,6 +95,7 @@ namespace ElnoNix.Actions {
 			// constructor is completed.
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Lcom/elnonix/json/JsonValue;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
@@ -498,6 +499,7 @@ namespace ElnoNix.Actions {
 			// a Java peer.
 			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionValue> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -525,6 +527,7 @@ namespace ElnoNix.Actions {
 			// A null object is passed as a zero handle, so the Java wrap receives null.
 			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionValue> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -590,6 +593,7 @@ namespace ElnoNix.Actions {
 			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			__args [1] = new JniArgumentValue ((int) p1);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 	}

@@ -116,6 +116,7 @@ namespace ElnoNix.Actions {
 			// A null argument is passed as a zero handle, which Java sees as null.
 			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			// Wraps the returned local reference and takes ownership of it; a Java null result
 			// yields null here.
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionResult> (__rm.Handle, JniHandleOwnership.TransferLocalRef);

@@ -105,6 +105,8 @@ namespace ElnoNix.Actions
 			__args [1] = new JValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 
 			JNIEnv.CallVoidMethod(Handle, id_onFinish_Lcom_elnonix_actions_ActionArguments_Lcom_elnonix_actions_ActionResult_, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
 		}
 		#endregion
 	}

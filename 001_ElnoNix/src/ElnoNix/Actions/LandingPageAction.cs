@@ -175,6 +175,8 @@ namespace ElnoNix.Actions {
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
 			// TransferLocalRef gives the wrapper ownership of the returned local reference, so it
 			// is released with the wrapper.
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.InAppMessageScheduleInfo> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -209,6 +211,7 @@ namespace ElnoNix.Actions {
 			var __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.InAppMessage.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -239,6 +242,7 @@ namespace ElnoNix.Actions {
 			var __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.InAppMessageScheduleInfo.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -270,6 +274,7 @@ namespace ElnoNix.Actions {
 			var __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::Android.Net.Uri> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -303,6 +308,7 @@ namespace ElnoNix.Actions {
 			var __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			// Ownership of the returned local reference passes to the wrapper, so it is released
 			// once, by the wrapper.
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionResult> (__rm.Handle, JniHandleOwnership.TransferLocalRef);

@@ -122,6 +122,7 @@ namespace ElnoNix.Actions
 				// result gives null.
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionResult> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 

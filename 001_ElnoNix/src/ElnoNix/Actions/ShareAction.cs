@@ -138,6 +138,7 @@ namespace ElnoNix.Actions
 				// null.
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionResult> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 

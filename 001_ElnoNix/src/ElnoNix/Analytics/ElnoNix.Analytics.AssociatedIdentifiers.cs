@@ -150,6 +150,7 @@ public class AssociatedIdentifiers : global::Java.Lang.Object, global::ElnoNix.J
 		// A null argument is passed to Java as a null reference rather than throwing here.
 		__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 		var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+		global::System.GC.KeepAlive (p0);
 		// The result may be null when the Java side returns null.
 		return global::Java.Lang.Object.GetObject<global::ElnoNix.Analytics.AssociatedIdentifiers> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 	}

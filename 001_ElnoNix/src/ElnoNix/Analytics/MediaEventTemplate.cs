@@ -225,6 +225,7 @@ namespace ElnoNix.Analytics {
 			// A null BigDecimal is passed to Java as a null reference (IntPtr.Zero), not as a
 			// missing argument. How a null duration is treated is up to the Java method.
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Analytics.MediaEventTemplate> (_members.StaticMethods.InvokeObjectMethod ("newConsumedTemplate.(Ljava/math/BigDecimal;)Lcom/elnonix/analytics/MediaEventTemplate;", __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 

@@ -545,6 +545,7 @@ namespace ElnoNix.Analytics {
 			// afterwards; the caller's object keeps owning its handle.
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Analytics.RetailEventTemplate> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 

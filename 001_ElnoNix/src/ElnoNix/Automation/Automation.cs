@@ -93,6 +93,11 @@ namespace ElnoNix.Automation
 						JniHandleOwnership.TransferLocalRef);
 				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_Lcom_elnonix_PreferenceDataStore_Lcom_elnonix_AirshipConfigOptions_Lcom_elnonix_analytics_Analytics_Lcom_elnonix_app_ActivityMonitor_, __args);
 			} finally {
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p1);
+				global::System.GC.KeepAlive (p2);
+				global::System.GC.KeepAlive (p3);
+				global::System.GC.KeepAlive (p4);
 			}
 		}
 
@@ -494,6 +499,7 @@ namespace ElnoNix.Automation
 				else
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.PendingResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_schedule_Lcom_elnonix_automation_ActionScheduleInfo_, __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -533,6 +539,8 @@ namespace ElnoNix.Automation
 				else
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.PendingResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_schedule_Lcom_elnonix_automation_ActionScheduleInfo_Lcom_elnonix_json_JsonMap_, __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p1);
 			}
 		}
 
@@ -616,6 +624,7 @@ namespace ElnoNix.Automation
 				else
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.PendingResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_schedule_Ljava_util_List_Lcom_elnonix_json_JsonMap_, __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p1);
 				JNIEnv.DeleteLocalRef (native_p0);
 			}
 		}

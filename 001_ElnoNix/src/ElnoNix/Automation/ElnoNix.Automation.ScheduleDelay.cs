@@ -73,6 +73,7 @@ namespace ElnoNix.Automation {
 			var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/os/Parcel;)V", GetType (), __args);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Landroid/os/Parcel;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate? cb_getAppState;
@@ -290,6 +291,7 @@ namespace ElnoNix.Automation {
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			__args [1] = new JniArgumentValue ((int) p1);
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("writeToParcel.(Landroid/os/Parcel;I)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		/// <summary>

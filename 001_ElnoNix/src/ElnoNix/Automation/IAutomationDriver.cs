@@ -156,6 +156,8 @@ namespace ElnoNix.Automation {
 			// The string reference from NewString has to outlive the call, so it is released only
 			// after CallObjectMethod returns. Freeing it earlier would pass a dead handle to Java.
 			JNIEnv.DeleteLocalRef (native_p0);
+			global::System.GC.KeepAlive (p1);
+			global::System.GC.KeepAlive (p2);
 			return __ret;
 		}
 
@@ -234,6 +236,7 @@ namespace ElnoNix.Automation {
 			// Only the reference created for the schedule is released. The callback handle still
 			// belongs to its wrapper.
 			JNIEnv.DeleteLocalRef (native_p0);
+			global::System.GC.KeepAlive (p1);
 		}
 
 		static Delegate? cb_onPrepareSchedule_Lcom_elnonix_automation_Schedule_Lcom_elnonix_automation_AutomationDriver_PrepareScheduleCallback_;
@@ -273,6 +276,7 @@ namespace ElnoNix.Automation {
 			// The schedule reference is freed after the call returns, because Java may use it for
 			// the whole call.
 			JNIEnv.DeleteLocalRef (native_p0);
+			global::System.GC.KeepAlive (p1);
 		}
 
 	}

@@ -367,6 +367,7 @@ namespace ElnoNix.Iam {
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.LegacyInAppMessage> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -657,6 +658,7 @@ namespace ElnoNix.Iam {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.LegacyInAppMessage.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
+					global::System.GC.KeepAlive (p0);
 				}
 			}
 
@@ -692,6 +694,7 @@ namespace ElnoNix.Iam {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.LegacyInAppMessage.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
+					global::System.GC.KeepAlive (p0);
 				}
 			}
 
@@ -725,6 +728,7 @@ namespace ElnoNix.Iam {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.LegacyInAppMessage.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
+					global::System.GC.KeepAlive (p0);
 				}
 			}
 
@@ -824,6 +828,7 @@ namespace ElnoNix.Iam {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.LegacyInAppMessage.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
+					global::System.GC.KeepAlive (p0);
 				}
 			}
 
@@ -855,6 +860,7 @@ namespace ElnoNix.Iam {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.LegacyInAppMessage.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
+					global::System.GC.KeepAlive (p0);
 				}
 			}
 

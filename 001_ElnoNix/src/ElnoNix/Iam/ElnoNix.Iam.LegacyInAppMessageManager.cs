@@ -83,6 +83,10 @@ namespace ElnoNix.Iam {
 			// The descriptor must match the one given to StartCreateInstance exactly, or the
 			// constructor will not be found.
 			_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Lcom/elnonix/PreferenceDataStore;Lcom/elnonix/iam/InAppMessageManager;Lcom/elnonix/analytics/Analytics;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
+			global::System.GC.KeepAlive (p2);
+			global::System.GC.KeepAlive (p3);
 		}
 
 		/// <summary>
@@ -253,6 +257,7 @@ namespace ElnoNix.Iam {
 			// passed to Java as a null reference.
 			__args [0] = new JniArgumentValue (((global::Java.Lang.Object?) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate cb_setScheduleBuilderExtender_Lcom_elnonix_iam_LegacyInAppMessageManager_ScheduleInfoBuilderExtender_;
@@ -282,6 +287,7 @@ namespace ElnoNix.Iam {
 			// Java.Lang.Object, and null becomes a Java null.
 			__args [0] = new JniArgumentValue (((global::Java.Lang.Object?) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.elnonix.iam']/class[@name='LegacyInAppMessageManager']/interface[@name='LegacyInAppMessageManager.MessageBuilderExtender']"

@@ -92,6 +92,7 @@ namespace ElnoNix.Iam
 			// When a managed subclass calls base.IsReady, the Java implementation is invoked
 			// non-virtually, so the call does not loop back into the override.
 			var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			return __rm;
 		}
 

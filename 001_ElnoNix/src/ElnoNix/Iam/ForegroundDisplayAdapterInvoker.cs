@@ -41,6 +41,8 @@ namespace ElnoNix.Iam
 			// Always dispatched virtually to Java's implementation. There is no managed base body
 			// to fall back on.
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam']/class[@name='ForegroundDisplayAdapter']/method[@name='onFinish' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
@@ -51,6 +53,7 @@ namespace ElnoNix.Iam
 			var __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam']/class[@name='ForegroundDisplayAdapter']/method[@name='onPrepare' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='com.elnonix.iam.assets.Assets']]"
@@ -63,6 +66,8 @@ namespace ElnoNix.Iam
 			__args [1] = new JniArgumentValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 			// Returned exactly as Java gives it, with no mapping to the InterfaceConsts values.
 			var __rm = _members.InstanceMethods.InvokeAbstractInt32Method (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
 			return __rm;
 		}
 

@@ -109,6 +109,7 @@ namespace ElnoNix.Iam {
 			__args [1] = new JValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMessageDisplayed_Ljava_lang_String_Lcom_elnonix_iam_InAppMessage_, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
+			global::System.GC.KeepAlive (p1);
 		}
 
 		static Delegate GetOnMessageFinished_Ljava_lang_String_Lcom_elnonix_iam_InAppMessage_Lcom_elnonix_iam_ResolutionInfo_Handler ()
@@ -142,6 +143,8 @@ namespace ElnoNix.Iam {
 			__args [2] = new JValue (p2 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMessageFinished_Ljava_lang_String_Lcom_elnonix_iam_InAppMessage_Lcom_elnonix_iam_ResolutionInfo_, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
+			global::System.GC.KeepAlive (p1);
+			global::System.GC.KeepAlive (p2);
 		}
 
 	}

@@ -259,6 +259,7 @@ namespace ElnoNix.Iam {
 			__args [1] = new JValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 			var __rm = global::Java.Lang.Object.GetObject<ElnoNix.PendingResult> (JNIEnv.CallObjectMethod  (Handle, id_editSchedule_Ljava_lang_String_Lcom_elnonix_iam_InAppMessageScheduleEdits_, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_p0);
+			global::System.GC.KeepAlive (p1);
 			return __rm;
 		}
 
@@ -393,6 +394,7 @@ namespace ElnoNix.Iam {
 			__args [1] = new JValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 			var __rm = global::Java.Lang.Object.GetObject<ElnoNix.PendingResult> (JNIEnv.CallObjectMethod  (Handle, id_schedule_Ljava_util_List_Lcom_elnonix_json_JsonMap_, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_p0);
+			global::System.GC.KeepAlive (p1);
 			return __rm;
 		}
 
@@ -424,6 +426,7 @@ namespace ElnoNix.Iam {
 			// none need deleting.
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<ElnoNix.PendingResult> (JNIEnv.CallObjectMethod  (Handle, id_scheduleMessage_Lcom_elnonix_iam_InAppMessageScheduleInfo_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -455,6 +458,8 @@ namespace ElnoNix.Iam {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			__args [1] = new JValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
 			return global::Java.Lang.Object.GetObject<ElnoNix.PendingResult> (JNIEnv.CallObjectMethod  (Handle, id_scheduleMessage_Lcom_elnonix_iam_InAppMessageScheduleInfo_Lcom_elnonix_json_JsonMap_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 	}

@@ -106,6 +106,8 @@ namespace ElnoNix.Iam {
 			// block. Changing __id or the argument order between the two calls would pair the
 			// allocation with the wrong constructor.
 			_members.InstanceMethods.FinishCreateInstance (__id, this, __jargs);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p5);
 		}
 
 		/// <summary>
@@ -355,6 +357,7 @@ namespace ElnoNix.Iam {
 			// Java.Lang.Object for this cast to yield a handle.
 			__jargs [0] = new JniArgumentValue (((object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jargs);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate cb_cancelMessage_Ljava_lang_String_;
@@ -666,6 +669,7 @@ namespace ElnoNix.Iam {
 			// Java seeing the same object for the same managed listener.
 			__jargs [0] = new JniArgumentValue (((object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jargs);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate cb_schedule_Ljava_util_List_;
@@ -859,6 +863,7 @@ namespace ElnoNix.Iam {
 				__jargs [1] = new JniArgumentValue (((object) p1) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jargs);
 			} finally {
+				global::System.GC.KeepAlive (p1);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
 			}
 		}
@@ -896,6 +901,7 @@ namespace ElnoNix.Iam {
 			// here through a cast to Java.Lang.Object.
 			__jargs [1] = new JniArgumentValue (((object) p1) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jargs);
+			global::System.GC.KeepAlive (p1);
 		}
 
 		static Delegate cb_setMessageExtender_Lcom_elnonix_iam_InAppMessageExtender_;
@@ -925,6 +931,7 @@ namespace ElnoNix.Iam {
 			JniArgumentValue* __jargs = stackalloc JniArgumentValue [1];
 			__jargs [0] = new JniArgumentValue (((object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jargs);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate cb_setOnRequestDisplayCoordinatorCallback_Lcom_elnonix_iam_OnRequestDisplayCoordinatorCallback_;
@@ -957,6 +964,7 @@ namespace ElnoNix.Iam {
 			JniArgumentValue* __jargs = stackalloc JniArgumentValue [1];
 			__jargs [0] = new JniArgumentValue (((object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jargs);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		private IInAppMessageListenerImplementor __CreateIInAppMessageListenerImplementor ()

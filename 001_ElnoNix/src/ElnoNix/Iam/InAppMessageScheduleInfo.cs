@@ -428,6 +428,7 @@ namespace ElnoNix.Iam
 				// Whatever fromJson returns is wrapped. A null result stays null here.
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.InAppMessageScheduleInfo> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -457,6 +458,7 @@ namespace ElnoNix.Iam
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.InAppMessageScheduleInfo.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -563,6 +565,7 @@ namespace ElnoNix.Iam
 					// object, GetObject can return the existing peer.
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.InAppMessageScheduleInfo.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
+					global::System.GC.KeepAlive (p0);
 				}
 			}
 
@@ -666,6 +669,7 @@ namespace ElnoNix.Iam
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.InAppMessageScheduleInfo.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
+					global::System.GC.KeepAlive (p0);
 				}
 			}
 
@@ -704,6 +708,7 @@ namespace ElnoNix.Iam
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.InAppMessageScheduleInfo.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
+					global::System.GC.KeepAlive (p1);
 				}
 			}
 
@@ -770,6 +775,7 @@ namespace ElnoNix.Iam
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.InAppMessageScheduleInfo.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
+					global::System.GC.KeepAlive (p1);
 				}
 			}
 
@@ -834,6 +840,7 @@ namespace ElnoNix.Iam
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.InAppMessageScheduleInfo.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
+					global::System.GC.KeepAlive (p0);
 				}
 			}
 

@@ -152,6 +152,7 @@ namespace ElnoNix.Json
 			var __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			return __rm;
 		}
 
@@ -216,6 +217,7 @@ namespace ElnoNix.Json
 			var __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			return __rm;
 		}
 
@@ -276,6 +278,7 @@ namespace ElnoNix.Json
 			var __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			return __rm;
 		}
 

@@ -81,6 +81,7 @@ namespace ElnoNix.Json {
 				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
 				return __rm;
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -111,6 +112,7 @@ namespace ElnoNix.Json {
 				// Java comes back as null rather than a wrapper.
 				return global::Java.Lang.Object.GetObject<ElnoNix.Json.JsonMatcher> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -362,6 +364,7 @@ namespace ElnoNix.Json {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 					return global::Java.Lang.Object.GetObject<ElnoNix.Json.JsonMatcher.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
+					global::System.GC.KeepAlive (p0);
 				}
 			}
 		}

@@ -85,6 +85,7 @@ namespace ElnoNix.Json
 			// Virtual invoke goes through Java dispatch, so a Java subclass's apply runs even when
 			// it is called from C#.
 			var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			return __rm;
 		}
 
@@ -157,6 +158,7 @@ namespace ElnoNix.Json
 			var __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Json.ValueMatcher> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -172,6 +174,7 @@ namespace ElnoNix.Json
 			__args [0] = new JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			__args [1] = new JniArgumentValue (p1);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Json.ValueMatcher> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -205,6 +208,8 @@ namespace ElnoNix.Json
 			__args [0] = new JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			__args [1] = new JniArgumentValue (((global::Java.Lang.Object) p1) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Json.ValueMatcher> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -217,6 +222,7 @@ namespace ElnoNix.Json
 			var __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Json.ValueMatcher> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -251,6 +257,7 @@ namespace ElnoNix.Json
 			var __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Json.ValueMatcher> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -321,6 +328,7 @@ namespace ElnoNix.Json
 			// The abstract invoke calls the Java implementation directly; going through virtual
 			// dispatch would loop back into this override.
 			var __rm = _members.InstanceMethods.InvokeAbstractBooleanMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			return __rm;
 		}
 

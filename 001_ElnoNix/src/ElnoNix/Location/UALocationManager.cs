@@ -82,6 +82,8 @@ namespace ElnoNix.Location
 			// into this object during construction can find it.
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Lcom/elnonix/PreferenceDataStore;Lcom/elnonix/app/ActivityMonitor;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p2);
 		}
 
 		/// <summary>
@@ -217,6 +219,7 @@ namespace ElnoNix.Location
 				// Java side.
 				__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod ("setLocationRequestOptions.(Lcom/elnonix/location/LocationRequestOptions;)V", this, __args);
+				global::System.GC.KeepAlive (value);
 			}
 		}
 
@@ -292,6 +295,7 @@ namespace ElnoNix.Location
 			// is passed to Java as a null reference.
 			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("addLocationListener.(Lcom/elnonix/location/LocationListener;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate GetRemoveLocationListener_Lcom_elnonix_location_LocationListener_Handler ()
@@ -317,6 +321,7 @@ namespace ElnoNix.Location
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("removeLocationListener.(Lcom/elnonix/location/LocationListener;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate GetRequestSingleLocationHandler ()
@@ -367,6 +372,7 @@ namespace ElnoNix.Location
 			// null reference.
 			__args [0] = new JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			const string __id = "requestSingleLocation.(Lcom/elnonix/location/LocationRequestOptions;)Lcom/elnonix/PendingResult;";
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.PendingResult> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 	}

@@ -121,6 +121,7 @@ namespace ElnoNix.MessageCenter {
 				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.MessageCenter.MessageViewAdapter> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -156,6 +157,7 @@ namespace ElnoNix.MessageCenter {
 				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -314,6 +316,7 @@ namespace ElnoNix.MessageCenter {
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			JNIEnv.CallVoidMethod (Handle, id_onListViewReady_Landroid_widget_AbsListView_, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 			internal static readonly JniPeerMembers _members = new JniPeerMembers ("com/elnonix/messagecenter/MessageListFragment$OnListViewReadyCallback", typeof (global::ElnoNix.MessageCenter.MessageListFragment.IOnListViewReadyCallbackInvoker));

@@ -91,6 +91,7 @@ namespace ElnoNix.Push {
 				__args [1] = new JniArgumentValue (p1);
 				_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 	}

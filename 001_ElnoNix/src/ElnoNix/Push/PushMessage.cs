@@ -270,6 +270,7 @@ namespace ElnoNix.Push
 			// Java method decides what happens with it.
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (p0);
 			// A null handle from Java gives a null result, hence the nullable return.
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Push.PushMessage> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
@@ -328,6 +329,7 @@ namespace ElnoNix.Push
 			// A null context is forwarded to Java as a null reference; no check is made here.
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			__args [1] = new JniArgumentValue (p1);
+			global::System.GC.KeepAlive (p0);
 			return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, __args);
 		}
 
@@ -366,6 +368,7 @@ namespace ElnoNix.Push
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::Android.Net.Uri> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -391,6 +394,7 @@ namespace ElnoNix.Push
 			// validation happens on this side.
 			__args [1] = new JniArgumentValue ((int) p1);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		/// <summary>
@@ -1015,6 +1019,7 @@ namespace ElnoNix.Push
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Landroid/os/Bundle;)V", this, __args);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 

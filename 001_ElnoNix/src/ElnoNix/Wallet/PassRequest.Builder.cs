@@ -55,6 +55,7 @@ namespace ElnoNix.Wallet
 				// it is decided there.
 				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.InvokeVirtualObjectMethod ("addField.(Lcom/elnonix/wallet/Field;)Lcom/elnonix/wallet/PassRequest$Builder;", this, __args);
+				global::System.GC.KeepAlive (p0);
 				// The wrapper takes ownership of the returned local reference for the builder used
 				// in chaining.
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Wallet.PassRequest.Builder> (__result.Handle, JniHandleOwnership.TransferLocalRef);
@@ -149,6 +150,7 @@ namespace ElnoNix.Wallet
 			// A null callback is passed to Java as a null reference rather than throwing here.
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("execute.(Lcom/elnonix/wallet/Callback;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate cb_execute_Lcom_elnonix_wallet_Callback_Landroid_os_Looper_;
@@ -180,6 +182,8 @@ namespace ElnoNix.Wallet
 			// callback is decided on the Java side.
 			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("execute.(Lcom/elnonix/wallet/Callback;Landroid/os/Looper;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
 		}
 
 		[global::Android.Runtime.Register ("newBuilder", "()Lcom/elnonix/wallet/PassRequest$Builder;", "")]

@@ -160,6 +160,7 @@ namespace Com.Elnonix.App
 			// decided on the Java side.
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate cb_addApplicationListener_Lcom_elnonix_app_ApplicationListener_;
@@ -187,6 +188,7 @@ namespace Com.Elnonix.App
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate cb_getResumedActivities_Lcom_elnonix_Predicate_;
@@ -215,6 +217,7 @@ namespace Com.Elnonix.App
 			const string __id = "getResumedActivities.(Lcom/elnonix/Predicate;)Ljava/util/List;";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			global::System.GC.KeepAlive (p0);
 			// Same ownership rule as the parameterless ResumedActivities: the wrapper takes the
 			// local reference.
 			return JavaList<global::Android.App.Activity>.FromJniHandle (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
@@ -245,6 +248,7 @@ namespace Com.Elnonix.App
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate cb_removeApplicationListener_Lcom_elnonix_app_ApplicationListener_;
@@ -272,6 +276,7 @@ namespace Com.Elnonix.App
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.app']/class[@name='GlobalActivityMonitor']/method[@name='shared' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
@@ -283,6 +288,7 @@ namespace Com.Elnonix.App
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			// Static call, so no instance or virtual dispatch is involved.
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (p0);
 			// GetObject either returns the managed peer already bound to this Java object or wraps
 			// the object in a new one, taking over the local reference.
 			return global::Java.Lang.Object.GetObject<global::Com.Elnonix.App.GlobalActivityMonitor> (__rm.Handle, JniHandleOwnership.TransferLocalRef);

@@ -35,6 +35,8 @@ namespace Com.Elnonix.Remotedata {
 			// construction reach this instance.
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p3);
 		}
 
 		/// <summary>

@@ -37,6 +37,7 @@ namespace Com.Elnonix.Remotedata {
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p1);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p2);
 			}
@@ -108,6 +109,7 @@ namespace Com.Elnonix.Remotedata {
 			global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 			__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		static global::System.Delegate cb_savePayloads_Ljava_util_Set_;

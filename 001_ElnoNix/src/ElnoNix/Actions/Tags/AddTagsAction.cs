@@ -122,6 +122,7 @@ namespace ElnoNix.Actions.Tags
 				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
 				return __rm;
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -139,6 +140,7 @@ namespace ElnoNix.Actions.Tags
 				// null.
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionResult> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -228,6 +230,7 @@ namespace ElnoNix.Actions.Tags
 					var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
 					return __rm;
 				} finally {
+					global::System.GC.KeepAlive (p0);
 				}
 			}
 

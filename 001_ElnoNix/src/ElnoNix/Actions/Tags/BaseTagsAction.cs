@@ -90,6 +90,7 @@ namespace ElnoNix.Actions.Tags {
 				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionResult> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 

@@ -89,6 +89,7 @@ namespace ElnoNix.Actions.Tags {
 				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -126,6 +127,7 @@ namespace ElnoNix.Actions.Tags {
 				// becomes responsible for releasing it.
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Actions.ActionResult> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -211,6 +213,7 @@ namespace ElnoNix.Actions.Tags {
 					__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 					return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
 				} finally {
+					global::System.GC.KeepAlive (p0);
 				}
 			}
 

@@ -72,6 +72,9 @@ namespace ElnoNix.Iam.Banner {
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 			} finally {
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p1);
+				global::System.GC.KeepAlive (p2);
 			}
 		}
 
@@ -213,6 +216,8 @@ namespace ElnoNix.Iam.Banner {
 				__args [1] = new JniArgumentValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p1);
 			}
 		}
 
@@ -243,6 +248,7 @@ namespace ElnoNix.Iam.Banner {
 				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -279,6 +285,8 @@ namespace ElnoNix.Iam.Banner {
 				// The returned view may be null. GetObject then yields null rather than a wrapper.
 				return global::Java.Lang.Object.GetObject<global::Android.Views.View> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p1);
 			}
 		}
 
@@ -309,6 +317,7 @@ namespace ElnoNix.Iam.Banner {
 				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -341,6 +350,7 @@ namespace ElnoNix.Iam.Banner {
 				__args [1] = new JniArgumentValue (p1);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -460,6 +470,7 @@ namespace ElnoNix.Iam.Banner {
 				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 
@@ -667,6 +678,7 @@ namespace ElnoNix.Iam.Banner {
 				__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				// CallVoidMethod dispatches virtually to the Java implementation of the listener.
 				JNIEnv.CallVoidMethod (Handle, id_onBannerClicked_Lcom_elnonix_iam_banner_BannerView_, __args);
+				global::System.GC.KeepAlive (p0);
 			}
 
 			static Delegate? cb_onButtonClicked_Lcom_elnonix_iam_banner_BannerView_Lcom_elnonix_iam_ButtonInfo_;
@@ -696,6 +708,8 @@ namespace ElnoNix.Iam.Banner {
 				__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				__args [1] = new JValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 				JNIEnv.CallVoidMethod (Handle, id_onButtonClicked_Lcom_elnonix_iam_banner_BannerView_Lcom_elnonix_iam_ButtonInfo_, __args);
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p1);
 			}
 
 			static Delegate? cb_onTimedOut_Lcom_elnonix_iam_banner_BannerView_;
@@ -723,6 +737,7 @@ namespace ElnoNix.Iam.Banner {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				JNIEnv.CallVoidMethod (Handle, id_onTimedOut_Lcom_elnonix_iam_banner_BannerView_, __args);
+				global::System.GC.KeepAlive (p0);
 			}
 
 			static Delegate? cb_onUserDismissed_Lcom_elnonix_iam_banner_BannerView_;
@@ -750,6 +765,7 @@ namespace ElnoNix.Iam.Banner {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				JNIEnv.CallVoidMethod (Handle, id_onUserDismissed_Lcom_elnonix_iam_banner_BannerView_, __args);
+				global::System.GC.KeepAlive (p0);
 			}
 
 			/// <summary>

@@ -121,6 +121,7 @@ namespace ElnoNix.Iam.Custom
 			// released here.
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate cb_getValue;
@@ -172,6 +173,7 @@ namespace ElnoNix.Iam.Custom
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (p0);
 			// Unlike Value and ToJsonValue, the result stays nullable: a null return from Java
 			// comes back as null rather than throwing.
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.Custom.CustomDisplayContent> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -188,6 +190,7 @@ namespace ElnoNix.Iam.Custom
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.Custom.CustomDisplayContent> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -301,6 +304,7 @@ namespace ElnoNix.Iam.Modal
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
 			// The result is wrapped as IInAppMessageAdapter, the interface type, since the Java
 			// return type is the adapter interface; null is passed back as is.
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.IInAppMessageAdapter> (__rm.Handle, JniHandleOwnership.TransferLocalRef);

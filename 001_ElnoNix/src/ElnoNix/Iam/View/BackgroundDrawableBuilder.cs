@@ -84,6 +84,7 @@ namespace ElnoNix.Iam.View {
 			// for it.
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			global::System.GC.KeepAlive (p0);
 			// Static call, so there is no instance dispatch; the builder returned is a new managed
 			// wrapper around whatever Java returns.
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Iam.View.BackgroundDrawableBuilder> (_members.StaticMethods.InvokeObjectMethod ("newBuilder.(Landroid/content/Context;)Lcom/elnonix/iam/view/BackgroundDrawableBuilder;", __args).Handle, JniHandleOwnership.TransferLocalRef);

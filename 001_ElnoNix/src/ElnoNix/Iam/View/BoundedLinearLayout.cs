@@ -59,6 +59,8 @@ namespace ElnoNix.Iam.View {
 			// The Java constructor runs only here, so any Java callbacks it triggers already find
 			// a managed peer in place.
 			_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;II)V", this, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
 		}
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.elnonix.iam.view']/class[@name='BoundedLinearLayout']/constructor[@name='BoundedLinearLayout' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='android.util.AttributeSet'] and parameter[3][@type='int']]"
 		[Register (".ctor", "(Landroid/content/Context;Landroid/util/AttributeSet;I)V", "")]
@@ -76,6 +78,8 @@ namespace ElnoNix.Iam.View {
 			var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;I)V", GetType (), __args);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;I)V", this, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
 		}
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.elnonix.iam.view']/class[@name='BoundedLinearLayout']/constructor[@name='BoundedLinearLayout' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='android.util.AttributeSet']]"
 		[Register (".ctor", "(Landroid/content/Context;Landroid/util/AttributeSet;)V", "")]
@@ -90,6 +94,8 @@ namespace ElnoNix.Iam.View {
 			var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;)V", GetType (), __args);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
 		}
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.elnonix.iam.view']/class[@name='BoundedLinearLayout']/constructor[@name='BoundedLinearLayout' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		[Register (".ctor", "(Landroid/content/Context;)V", "")]
@@ -103,6 +109,7 @@ namespace ElnoNix.Iam.View {
 			var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", GetType (), __args);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 #pragma warning disable 0169
 		static Delegate cb_setClipPathBorderRadius_F;

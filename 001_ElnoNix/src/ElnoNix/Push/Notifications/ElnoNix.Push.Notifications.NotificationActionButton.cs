@@ -179,6 +179,7 @@ namespace ElnoNix.Push.Notifications {
 				// implementation that does not derive from Java.Lang.Object fails on this cast
 				// before any Java call. A null argument becomes a Java null.
 				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				global::System.GC.KeepAlive (p0);
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Push.Notifications.NotificationActionButton.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
@@ -548,6 +549,7 @@ namespace ElnoNix.Push.Notifications {
 			// Context is a Java class, so its handle is passed directly; null becomes a Java null.
 			// The label text is resolved by Java using this Context.
 			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			global::System.GC.KeepAlive (p0);
 			return JNIEnv.GetString (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 

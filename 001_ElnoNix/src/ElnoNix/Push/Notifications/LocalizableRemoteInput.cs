@@ -173,6 +173,7 @@ namespace ElnoNix.Push.Notifications {
 			// A null Context is passed to Java as a null reference rather than throwing on the
 			// managed side.
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			global::System.GC.KeepAlive (p0);
 			return global::Java.Lang.Object.GetObject<global::Android.Support.V4.App.RemoteInput> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -266,6 +267,7 @@ namespace ElnoNix.Push.Notifications {
 				const string __id = "addExtras.(Landroid/os/Bundle;)Lcom/elnonix/push/notifications/LocalizableRemoteInput$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				global::System.GC.KeepAlive (p0);
 				// Every setter returns the builder to allow chaining; GetObject maps the returned
 				// reference back to an existing wrapper when there is one.
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Push.Notifications.LocalizableRemoteInput.Builder> (_members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);

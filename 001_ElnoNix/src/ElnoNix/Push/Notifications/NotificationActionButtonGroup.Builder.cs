@@ -85,6 +85,7 @@ namespace ElnoNix.Push.Notifications {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 					return global::Java.Lang.Object.GetObject<global::ElnoNix.Push.Notifications.NotificationActionButtonGroup.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
+					global::System.GC.KeepAlive (p0);
 				}
 			}
 

@@ -193,6 +193,7 @@ namespace ElnoNix.Push.Notifications {
 				// Ownership of the returned local reference moves to the Builder wrapper.
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Push.Notifications.NotificationArguments.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 			}
 		}
 

@@ -63,6 +63,7 @@ namespace ElnoNix.Push.Notifications {
 			var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/app/NotificationChannel;)V", GetType (), __args);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Landroid/app/NotificationChannel;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		[Register (".ctor", "(Ljava/lang/String;Ljava/lang/CharSequence;I)V", "")]
@@ -550,6 +551,7 @@ namespace ElnoNix.Push.Notifications {
 				// is created, so there is nothing to release.
 				__args [0] = new JniArgumentValue (((global::Java.Lang.Object) value) == null ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+				global::System.GC.KeepAlive (value);
 			}
 		}
 
@@ -660,6 +662,7 @@ namespace ElnoNix.Push.Notifications {
 			// malformed input is decided on the Java side.
 			__args [0] = new JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (p0);
 			// The wrapper takes ownership of the returned local reference. A null result from Java
 			// comes back as null.
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Push.Notifications.NotificationChannelCompat> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -673,6 +676,7 @@ namespace ElnoNix.Push.Notifications {
 			__args [0] = new JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			__args [1] = new JniArgumentValue (p1);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+			global::System.GC.KeepAlive (p0);
 			// The list returned from Java is wrapped, not copied. FromJniHandle takes ownership of
 			// the local reference, and reads go through JNI.
 			return global::Android.Runtime.JavaList<global::ElnoNix.Push.Notifications.NotificationChannelCompat>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);

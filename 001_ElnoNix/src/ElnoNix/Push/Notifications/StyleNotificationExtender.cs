@@ -50,6 +50,8 @@ namespace ElnoNix.Push.Notifications {
 			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
 		}
 
 		static Delegate GetExtend_Landroid_support_v4_app_NotificationCompat_Builder_Handler ()
@@ -79,6 +81,7 @@ namespace ElnoNix.Push.Notifications {
 			const string __id = "extend.(Landroid/support/v4/app/NotificationCompat$Builder;)Landroid/support/v4/app/NotificationCompat$Builder;";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			global::System.GC.KeepAlive (p0);
 			// The Java method returns a builder, which lets extend be chained with other builder
 			// calls.
 			return global::Java.Lang.Object.GetObject<global::Android.Support.V4.App.NotificationCompat.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
@@ -109,6 +112,7 @@ namespace ElnoNix.Push.Notifications {
 			const string __id = "setDefaultStyle.(Landroid/support/v4/app/NotificationCompat$Style;)Lcom/elnonix/push/notifications/StyleNotificationExtender;";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			global::System.GC.KeepAlive (p0);
 			// Returns the extender itself so the style can be set in a chain before the extender
 			// is applied.
 			return global::Java.Lang.Object.GetObject<global::ElnoNix.Push.Notifications.StyleNotificationExtender> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);

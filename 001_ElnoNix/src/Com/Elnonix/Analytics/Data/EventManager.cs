@@ -63,6 +63,7 @@ namespace Com.Elnonix.Analytics.Data{
 				// instead of looping back through n_AddEvent.
 				_members.InstanceMethods.InvokeVirtualVoidMethod ("addEvent.(Lcom/elnonix/analytics/Event;Ljava/lang/String;)V", this, __args);
 			} finally {
+				global::System.GC.KeepAlive (p0);
 				JNIEnv.DeleteLocalRef(jnistring0);
 			}
 		}
@@ -120,6 +121,7 @@ namespace Com.Elnonix.Analytics.Data{
 			// A null TimeUnit is passed to Java as null; nothing is checked here.
 			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("scheduleEventUpload.(JLjava/util/concurrent/TimeUnit;)V", this, __args);
+			global::System.GC.KeepAlive (p1);
 		}
 		static Delegate cb_scheduleEventUpload_JLjava_util_concurrent_TimeUnit_;
 #pragma warning disable 0169
@@ -148,6 +150,7 @@ namespace Com.Elnonix.Analytics.Data{
 		{
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			global::System.GC.KeepAlive (p0);
 			// The jboolean result comes back as a C# bool with no further mapping.
 			return _members.InstanceMethods.InvokeVirtualBooleanMethod ("uploadEvents.(Lcom/elnonix/UAirship;)Z", this, __args);
 		}
@@ -298,6 +301,7 @@ namespace Com.Elnonix.Analytics.Data{
 				// The cast requires a managed IActivityMonitor implementation to derive from
 				// Java.Lang.Object. Any other implementation throws InvalidCastException here.
 				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				global::System.GC.KeepAlive (p0);
 				// If Java returns the same builder, GetObject hands back this managed peer rather
 				// than a new wrapper, so chained calls keep one object.
 				return global::Java.Lang.Object.GetObject<EventManager.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("setActivityMonitor.(Lcom/elnonix/app/ActivityMonitor;)Lcom/elnonix/analytics/data/EventManager$Builder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
@@ -326,6 +330,7 @@ namespace Com.Elnonix.Analytics.Data{
 			{
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				global::System.GC.KeepAlive (p0);
 				return global::Java.Lang.Object.GetObject<EventManager.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("setApiClient.(Lcom/elnonix/analytics/data/EventApiClient;)Lcom/elnonix/analytics/data/EventManager$Builder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
@@ -379,6 +384,7 @@ namespace Com.Elnonix.Analytics.Data{
 			{
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				global::System.GC.KeepAlive (p0);
 				return global::Java.Lang.Object.GetObject<EventManager.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("setEventResolver.(Lcom/elnonix/analytics/data/EventResolver;)Lcom/elnonix/analytics/data/EventManager$Builder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
@@ -438,6 +444,7 @@ namespace Com.Elnonix.Analytics.Data{
 			{
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				global::System.GC.KeepAlive (p0);
 				return global::Java.Lang.Object.GetObject<EventManager.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod ("setPreferenceDataStore.(Lcom/elnonix/PreferenceDataStore;)Lcom/elnonix/analytics/data/EventManager$Builder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}

@@ -54,6 +54,7 @@ namespace Com.Elnonix.Analytics.Data {
 			var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", this.GetType (), __args);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 	}
 }

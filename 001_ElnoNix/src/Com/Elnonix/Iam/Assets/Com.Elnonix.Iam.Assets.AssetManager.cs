@@ -208,6 +208,7 @@ namespace Com.Elnonix.Iam.Assets {
 			// hands the new local reference to this wrapper, which releases it.
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.assets']/class[@name='AssetManager']/method[@name='getAssets' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
@@ -239,6 +240,7 @@ namespace Com.Elnonix.Iam.Assets {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("onDisplayFinished.(Lcom/elnonix/iam/InAppMessageSchedule;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.assets']/class[@name='AssetManager']/method[@name='onPrepare' and count(parameter)=2 and parameter[1][@type='com.elnonix.iam.InAppMessageSchedule'] and parameter[2][@type='com.elnonix.iam.InAppMessage']]"
@@ -250,6 +252,8 @@ namespace Com.Elnonix.Iam.Assets {
 			// up to the Java method.
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
 			return _members.InstanceMethods.InvokeVirtualInt32Method ("onPrepare.(Lcom/elnonix/iam/InAppMessageSchedule;Lcom/elnonix/iam/InAppMessage;)I", this, __args);
 		}
 
@@ -261,6 +265,8 @@ namespace Com.Elnonix.Iam.Assets {
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("onSchedule.(Lcom/elnonix/iam/InAppMessageSchedule;Ljava/util/concurrent/Callable;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
+			global::System.GC.KeepAlive (p1);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.assets']/class[@name='AssetManager']/method[@name='onScheduleFinished' and count(parameter)=1 and parameter[1][@type='com.elnonix.iam.InAppMessageSchedule']]"
@@ -270,6 +276,7 @@ namespace Com.Elnonix.Iam.Assets {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("onScheduleFinished.(Lcom/elnonix/iam/InAppMessageSchedule;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.assets']/class[@name='AssetManager']/method[@name='setCachePolicyDelegate' and count(parameter)=1 and parameter[1][@type='com.elnonix.iam.assets.CachePolicyDelegate']]"
@@ -279,6 +286,7 @@ namespace Com.Elnonix.Iam.Assets {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("setCachePolicyDelegate.(Lcom/elnonix/iam/assets/CachePolicyDelegate;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.iam.assets']/class[@name='AssetManager']/method[@name='setPrepareAssetDelegate' and count(parameter)=1 and parameter[1][@type='com.elnonix.iam.assets.PrepareAssetsDelegate']]"
@@ -288,6 +296,7 @@ namespace Com.Elnonix.Iam.Assets {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("setPrepareAssetDelegate.(Lcom/elnonix/iam/assets/PrepareAssetsDelegate;)V", this, __args);
+			global::System.GC.KeepAlive (p0);
 		}
 
 		/// <summary>

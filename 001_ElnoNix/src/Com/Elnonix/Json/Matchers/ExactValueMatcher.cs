@@ -70,6 +70,7 @@ namespace Com.Elnonix.Json.Matchers
             // object to this peer while construction completes.
             SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance ("(Lcom/elnonix/json/JsonValue;)V", this, __args);
+            global::System.GC.KeepAlive (p0);
         }
 
 
@@ -105,6 +106,7 @@ namespace Com.Elnonix.Json.Matchers
             __args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
             __args [1] = new JniArgumentValue (p1);
             var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
+            global::System.GC.KeepAlive (p0);
             return __rm;
         }
 
@@ -153,6 +155,8 @@ namespace Com.Elnonix.Json.Matchers
             __args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
             __args [2] = new JniArgumentValue (p2);
             var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
+            global::System.GC.KeepAlive (p0);
+            global::System.GC.KeepAlive (p1);
             return __rm;
         }
 

@@ -72,6 +72,8 @@ namespace Com.Elnonix.Json.Matchers
             // construction ends with the Java object already bound.
             SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/Double;Ljava/lang/Double;)V", this, __args);
+            global::System.GC.KeepAlive (p0);
+            global::System.GC.KeepAlive (p1);
         }
 
         /// <summary>
@@ -110,6 +112,7 @@ namespace Com.Elnonix.Json.Matchers
             __args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
             __args [1] = new JniArgumentValue (p1);
             var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
+            global::System.GC.KeepAlive (p0);
             return __rm;
         }
 

@@ -110,6 +110,7 @@ namespace Com.Elnonix.Json.Matchers
             __args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
             __args [1] = new JniArgumentValue (p1);
             var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
+            global::System.GC.KeepAlive (p0);
             return __rm;
         }
 

@@ -72,6 +72,7 @@ namespace Com.Elnonix.Json.Matchers
             var __r = _members.InstanceMethods.StartCreateInstance ("(Lcom/elnonix/util/IvyVersionMatcher;)V", GetType (), __args);
             SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance ("(Lcom/elnonix/util/IvyVersionMatcher;)V", this, __args);
+            global::System.GC.KeepAlive (p0);
         }
 
         /// <summary>
@@ -111,6 +112,7 @@ namespace Com.Elnonix.Json.Matchers
             __args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
             __args [1] = new JniArgumentValue (p1);
             var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
+            global::System.GC.KeepAlive (p0);
             return __rm;
         }
 
