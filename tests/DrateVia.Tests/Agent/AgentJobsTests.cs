@@ -85,7 +85,7 @@ namespace DrateVia.Tests.AgentJobs
             var agent = await f.AgentPage();
             var feedback = await f.Open<AgentFeedbackViewModel>(agent.FeedbackTappedCommand);
             feedback.Rating = 5;
-            feedback.Comments = "Quick to answer " + Guid.NewGuid().ToString("N");
+            feedback.Comments = "Quick & friendly answer " + Guid.NewGuid().ToString("N");
             f.Answers.Enqueue("No");
             feedback.SendFeedbackCommand.Execute(null);
 
