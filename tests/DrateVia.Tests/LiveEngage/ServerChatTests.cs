@@ -13,7 +13,7 @@ namespace DrateVia.Tests.LiveEngage
     /// <summary>
     /// What the app's support chat test does not reach in APIs.ServerChat.API, against the server
     /// stand-in with a support agent on the other end: the pre-chat survey, typing, ending a chat,
-    /// no agent, a chat the agent ends, a failed poll.
+    /// no agent, no agent after a chat ended while waiting, a chat the agent ends, a failed poll.
     /// </summary>
     [Collection("Essentials")]
     public class ServerChatTests : IClassFixture<LiveEngageFixture>
@@ -96,6 +96,22 @@ namespace DrateVia.Tests.LiveEngage
             var notice = Assert.Single(f.Received);
             Assert.Equal(MessageSource.System, notice.Source);
             Assert.StartsWith("No agents are currently available", notice.Text);
+        }
+
+        [Fact]
+        public async Task ALineWithNoAgentAfterAChatEndedWhileWaitingGivesUp()
+        {
+            await SupportOn();
+            var chat = f.NewChat();
+            chat.SetVisitorInfo(new ServerChatVisitorModel { VisitorName = "Dana" });
+            await chat.RequestChat();
+            await chat.EndChat();
+            await SupportOn(false);
+
+            var send = chat.SendText("Anyone there?");
+
+            Assert.Same(send, await Task.WhenAny(send, Task.Delay(10000)));
+            Assert.False(await send);
         }
 
         [Fact]
