@@ -20,7 +20,7 @@ using AppCenterEvents = Microsoft.AppCenter.Analytics.Analytics;
 namespace DrateVia.Tests.AgentJobs
 {
     /// <summary>
-    /// Issue 7's jobs from the agent page, through the view models as the app joins them, against
+    /// The agent page's jobs, through the view models as the app joins them, against
     /// the server stand-in: status and presence, online status setup, notifications
     /// troubleshooting, feedback, about, support chat, send logs and analytics.
     /// </summary>

@@ -14,7 +14,7 @@ using static ZALLEVEX.Xamarin.Components.LoadSuccessFailAnimation;
 namespace DrateVia.Tests.AppJobs
 {
     /// <summary>
-    /// Issue 5's jobs through the app's view models, joined as the app joins them, against the
+    /// The app's start and logon jobs through its view models, joined as the app joins them, against the
     /// server stand-in: start, log on, forgot password, advanced settings, logs and log off.
     /// </summary>
     [Collection("Essentials")]

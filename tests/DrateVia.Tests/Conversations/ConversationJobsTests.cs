@@ -20,7 +20,7 @@ using static DrateVia.Tests.Conversations.ConversationsFixture;
 namespace DrateVia.Tests.Conversations
 {
     /// <summary>
-    /// Issue 6's jobs through the view models as the app joins them, logged on as bob, with
+    /// The conversation jobs through the view models as the app joins them, logged on as bob, with
     /// customers driven through the server stand-in's customer side.
     /// </summary>
     [Collection("Essentials")]
