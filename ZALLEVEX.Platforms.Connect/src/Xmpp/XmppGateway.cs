@@ -266,7 +266,7 @@ namespace ZALLEVEX.Platforms.Connect.Xmpp
 				NewMessageEvent?.Invoke(this, new MessageEventCommon
 				{
 					MessageId = message.Id,
-					ConversationId = int.Parse(message.From.Resource),
+					ConversationId = int.TryParse(message.From.Resource, out var failedConversationId) ? failedConversationId : 0,
 					Type = MessageEventType.ChatStateEvent,
 					SentMessageStatus = SentMessageStatusType.Failed
 				});
@@ -275,9 +275,12 @@ namespace ZALLEVEX.Platforms.Connect.Xmpp
 			}
 
 			var recipientResource = message.From.Resource;
-			// The sender's resource must be the numeric conversation id; int.Parse throws on
-			// anything else, including a null resource.
-			int conversationId = int.Parse(recipientResource);
+			// A conversation's messages come from a resource that is its numeric id; anything else
+			// (another agent, a server notice) belongs to no conversation and is not shown.
+			if (!int.TryParse(recipientResource, out int conversationId))
+			{
+				return;
+			}
 
 			App.AddAnalyticsDebugEvent("XMPP.OnMessageReceived",
 				new Dictionary<string, string>()

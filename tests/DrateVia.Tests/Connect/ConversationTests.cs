@@ -156,6 +156,20 @@ namespace DrateVia.Tests.Connect
         }
 
         [Fact]
+        public async Task AMessageFromAnotherAgentIsPassedOverAndTheCustomersStillArrive()
+        {
+            using var bob = await SignInBob();
+            var chat = await f.StartConversation("chat");
+            await f.Conversations.AcceptConversation(chat);
+
+            await bob.SendAsync(new Message { Type = MessageType.Chat, To = "alice@localhost/CaoMac_Android_1.0.", Body = "Can you take the 3pm walk-in?" });
+            await Customer($"conversations/{chat.ConversationId}/messages", new { text = "Is the blue one still there?" });
+
+            await WaitFor(() => f.Received.Any(m => m.ConversationId == chat.ConversationId && m.Text == "Is the blue one still there?"));
+            Assert.DoesNotContain(f.Received, m => m.Text == "Can you take the 3pm walk-in?");
+        }
+
+        [Fact]
         public async Task AnUnknownIqAndAPingAreAnsweredAndConversationsStillArrive()
         {
             using var bob = await SignInBob();
