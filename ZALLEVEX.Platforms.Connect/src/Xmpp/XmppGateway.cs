@@ -235,19 +235,26 @@ namespace ZALLEVEX.Platforms.Connect.Xmpp
 				OldStatus = CurrentStatus
 			};
 
-			// Any Show value other than None, including Chat or Away, maps to Offline.
-			switch (newPresence.Show)
+			// Only this connection's own presence, as the server reflects it, is our status; the
+			// presence of another resource or contact leaves it as it is.
+			if (newPresence.From?.ToString() == xmppClient.Jid?.ToString())
 			{
-				case Show.None:
-					CurrentStatus = AvailabilityStatus.Online;
-					break;
-				default:
-					CurrentStatus = AvailabilityStatus.Offline;
-					break;
-			}
+				// Available with no Show or Chat maps to Online; unavailable, Away and the rest to
+				// Offline.
+				switch (newPresence.Type == PresenceType.Unavailable ? Show.ExtendedAway : newPresence.Show)
+				{
+					case Show.None:
+					case Show.Chat:
+						CurrentStatus = AvailabilityStatus.Online;
+						break;
+					default:
+						CurrentStatus = AvailabilityStatus.Offline;
+						break;
+				}
 
-			eventArgs.NewStatus = CurrentStatus;
-			CurrentStatusChanged?.Invoke(this, eventArgs);
+				eventArgs.NewStatus = CurrentStatus;
+				CurrentStatusChanged?.Invoke(this, eventArgs);
+			}
 
 			ManuallyMarkAsReconnected("OnPresenceChange: " + newPresence.ToString());
 		}

@@ -1,4 +1,4 @@
-// Stand-in for MatriX's Matrix.Xmpp enums: IqType, MessageType and Show, with the wire values of RFC 6120/6121.
+// Stand-in for MatriX's Matrix.Xmpp enums: IqType, MessageType, PresenceType and Show, with the wire values of RFC 6120/6121.
 namespace Matrix.Xmpp
 {
     public enum IqType
@@ -15,6 +15,19 @@ namespace Matrix.Xmpp
         Chat,
         GroupChat,
         Headline,
+        Error
+    }
+
+    /// <summary>A presence's type attribute (RFC 6121 4.7.1); Available means the attribute is absent.</summary>
+    public enum PresenceType
+    {
+        Available,
+        Unavailable,
+        Subscribe,
+        Subscribed,
+        Unsubscribe,
+        Unsubscribed,
+        Probe,
         Error
     }
 
@@ -54,6 +67,21 @@ namespace Matrix.Xmpp
                 case "headline": return MessageType.Headline;
                 case "error": return MessageType.Error;
                 default: return MessageType.Normal;
+            }
+        }
+
+        internal static PresenceType ParsePresenceType(string value)
+        {
+            switch (value)
+            {
+                case "unavailable": return PresenceType.Unavailable;
+                case "subscribe": return PresenceType.Subscribe;
+                case "subscribed": return PresenceType.Subscribed;
+                case "unsubscribe": return PresenceType.Unsubscribe;
+                case "unsubscribed": return PresenceType.Unsubscribed;
+                case "probe": return PresenceType.Probe;
+                case "error": return PresenceType.Error;
+                default: return PresenceType.Available;
             }
         }
 

@@ -151,6 +151,8 @@ namespace Matrix.Xmpp.Base
         {
         }
 
+        public PresenceType Type => WireValues.ParsePresenceType((string)Attribute("type"));
+
         public Show Show
         {
             get => WireValues.ParseShow(GetTag("show"));
