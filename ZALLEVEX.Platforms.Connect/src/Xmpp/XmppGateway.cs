@@ -48,6 +48,7 @@ namespace ZALLEVEX.Platforms.Connect.Xmpp
 		public bool IsConnected { get; set; } = false;
 		public bool ShouldBeConnected { get; set; } = false;
 		private bool reconnecting = false;
+		private readonly object reconnectLock = new object();
 
 
 
@@ -174,8 +175,8 @@ namespace ZALLEVEX.Platforms.Connect.Xmpp
 		}
 
 		/// <summary>
-		/// Returns early when already connected, but an in-progress reconnect is only logged, not
-		/// prevented, so a second SafelyConnectAsync can still start.
+		/// Returns early when already connected or when a reconnect is in progress, so only one
+		/// SafelyConnectAsync runs at a time.
 		/// </summary>
 		public async Task Reconnect()
 		{
@@ -188,14 +189,24 @@ namespace ZALLEVEX.Platforms.Connect.Xmpp
 				return;
 			}
 
-			if (reconnecting)
+			lock (reconnectLock)
 			{
-				App.AddAnalyticsDebugEvent("XMPP.Reconnect - already reconnecting");
-			}
+				if (reconnecting)
+				{
+					App.AddAnalyticsDebugEvent("XMPP.Reconnect - already reconnecting");
+					return;
+				}
 
-			reconnecting = true;
-			await SafelyConnectAsync();
-			reconnecting = false;
+				reconnecting = true;
+			}
+			try
+			{
+				await SafelyConnectAsync();
+			}
+			finally
+			{
+				reconnecting = false;
+			}
 		}
 
 		/// <summary>
