@@ -22,6 +22,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
 
@@ -35,13 +36,30 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
         private readonly List<MessageSubscriberSubscription> messageSubscribers = new List<MessageSubscriberSubscription>();
         public List<MessageEventCommon> Messages { get; private set; }
 
+        // Held by each gateway event while it runs, and by the start and alert work that goes on
+        // on the pool, so no two of them change the lists at once.
+        private readonly SemaphoreSlim handlersGate = new SemaphoreSlim(1, 1);
+
         public Conversations()
         {
-            CurrentSession.XmppGateway.IqEvent += XmppGateway_IqEvent;
-            CurrentSession.XmppGateway.NewMessageEvent += XmppGateway_NewMessageEvent;
+            CurrentSession.XmppGateway.IqEvent += (sender, iq) => RunAlone(() => XmppGateway_IqEvent(sender, iq));
+            CurrentSession.XmppGateway.NewMessageEvent += (sender, message) => RunAlone(() => XmppGateway_NewMessageEvent(sender, message));
 
             ConversationsList = new List<ConversationCommonModel>();
             Messages = new List<MessageEventCommon>();
+        }
+
+        private void RunAlone(Action handler)
+        {
+            handlersGate.Wait();
+            try
+            {
+                handler();
+            }
+            finally
+            {
+                handlersGate.Release();
+            }
         }
 
         /// <summary>
@@ -61,8 +79,17 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
 
                         // The returned task is not awaited, so this handler returns before the
                         // conversation is added, and exceptions inside the task are not seen here.
+                        // The task waits for the gate this handler holds.
                         var t = Task.Run(async () => {
-                            await ConversationStartEvent(GetObjectFromIq<ConversationStartIq>(iq));
+                            await handlersGate.WaitAsync();
+                            try
+                            {
+                                await ConversationStartEvent(GetObjectFromIq<ConversationStartIq>(iq));
+                            }
+                            finally
+                            {
+                                handlersGate.Release();
+                            }
                         });
 
                         break;
@@ -134,7 +161,15 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                     case "jabber:iq:cao:Alert":
 
                         var t3 = Task.Run(async () => {
-                            await AlertIQEvent(GetObjectFromIq<AlertIq>(iq)); 
+                            await handlersGate.WaitAsync();
+                            try
+                            {
+                                await AlertIQEvent(GetObjectFromIq<AlertIq>(iq));
+                            }
+                            finally
+                            {
+                                handlersGate.Release();
+                            }
                         });
 
                         break;
