@@ -40,8 +40,8 @@ namespace DrateVia.Helpers
             new SettingsHelper().AgentManager = Statics.AgentManager;
             if (Statics.CurrentPlatform != Platform.LiveEngage)
             {
-                // Passes Automatic rather than the chosen region; LegacyLE is skipped entirely.
-                Statics.InjectorContainer?.GetInstanceOrNull<IPlatformApp>()?.SetEnvironment(environment, RegionName.NotSet);
+                // LegacyLE is skipped entirely.
+                Statics.InjectorContainer?.GetInstanceOrNull<IPlatformApp>()?.SetEnvironment(environment, region);
             }
             AnalyticsTracker.ReportEnvironment(Statics.CurrentEnvironment.ToString());
         }
