@@ -65,8 +65,9 @@ namespace DrateVia
             }
         }
         /// <summary>
-        /// For us1 the bucket name is part of the host. For eu1 and au1 the URL is the regional
-        /// host without the bucket name.
+        /// For us1 the bucket name is part of the base URL, by path, since a bucket name with dots
+        /// has no valid certificate as a host name under HTTPS. For eu1 and au1 the URL is the
+        /// regional host without the bucket name.
         /// </summary>
         public static string AmazonS3BaseUrl
         {
@@ -81,13 +82,13 @@ namespace DrateVia
                 switch (Statics.CurrentRegion)
                 {
                     case RegionName.NorthAmerica:
-                        return "http://zallevex.us1.mobilecontent.s3.amazonaws.com";
+                        return "https://s3.amazonaws.com/zallevex.us1.mobilecontent";
                     case RegionName.EU:
-                        return "http://s3.eu-west-1.amazonaws.com";
+                        return "https://s3.eu-west-1.amazonaws.com";
                     case RegionName.AU:
-                        return "http://s3.ap-southeast-2.amazonaws.com";
+                        return "https://s3.ap-southeast-2.amazonaws.com";
                     default:
-                        return "http://zallevex.us1.mobilecontent.s3.amazonaws.com";
+                        return "https://s3.amazonaws.com/zallevex.us1.mobilecontent";
                 }
             }
         }
