@@ -62,6 +62,19 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
             }
         }
 
+        private async Task RunAloneAsync(Func<Task> handler)
+        {
+            await handlersGate.WaitAsync();
+            try
+            {
+                await handler();
+            }
+            finally
+            {
+                handlersGate.Release();
+            }
+        }
+
         /// <summary>
         /// Routes server IQs by the namespace of the query's first child. Most cases only parse the
         /// payload; the ones that change state are conversation start, customer terminate, system
@@ -81,15 +94,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                         // conversation is added, and exceptions inside the task are not seen here.
                         // The task waits for the gate this handler holds.
                         var t = Task.Run(async () => {
-                            await handlersGate.WaitAsync();
-                            try
-                            {
-                                await ConversationStartEvent(GetObjectFromIq<ConversationStartIq>(iq));
-                            }
-                            finally
-                            {
-                                handlersGate.Release();
-                            }
+                            await RunAloneAsync(() => ConversationStartEvent(GetObjectFromIq<ConversationStartIq>(iq)));
                         });
 
                         break;
@@ -161,15 +166,7 @@ namespace ZALLEVEX.Platforms.Connect.Implementations
                     case "jabber:iq:cao:Alert":
 
                         var t3 = Task.Run(async () => {
-                            await handlersGate.WaitAsync();
-                            try
-                            {
-                                await AlertIQEvent(GetObjectFromIq<AlertIq>(iq));
-                            }
-                            finally
-                            {
-                                handlersGate.Release();
-                            }
+                            await RunAloneAsync(() => AlertIQEvent(GetObjectFromIq<AlertIq>(iq)));
                         });
 
                         break;
